@@ -1,0 +1,6 @@
+namespace PROTECT_IPCard_API
+{
+    public class ApiPlaceholder
+    {
+    }
+}
