@@ -20,6 +20,13 @@ namespace MimeNex
         public string EndMarker = "THE END";
     }
 
+    public struct Class_Endpoint_Struct
+    {
+        public string Identification_String;
+        public string Endpoint;
+        public string Password;
+    }
+
     public class Class_Endpoint_Data_Handler
     {
         public string Encryption_Password = "";

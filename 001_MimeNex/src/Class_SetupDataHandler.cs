@@ -1,8 +1,6 @@
-using PROTECT;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Windows.Forms;
-using MimeNex.UI.ListView_Definitions;
 
 namespace MimeNex
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
-using PROTECT_IP_CARD_API;
 using System.Net.Sockets;
 using System.IO.Ports;
 

@@ -96,7 +96,7 @@ namespace MimeNex
         {
             // This read must come first. FindSmokeData below uses VersionStreng, and the E17 line
             // uses SoftwareVersion_int, both filled by this call.
-            if (!SerCom.HentSoftwareVersion(Properties.Settings.Default.DefaultComport, Translate_StatusMessages: false))
+            if (!SerCom.HentSoftwareVersion(Properties.Settings.Default.DefaultComport, SuppressErrorMessage: false))
             {
                 return false;
             }
