@@ -45,6 +45,7 @@ namespace MimeNex
             int intlength;
 
             int data_pointer = 0;
+            _SCRAMBLER_DATA Previous_ScramblerData = ScramblerData;
 
             FileInfo f_Info = new FileInfo(path);
             long l_Size = f_Info.Length;
@@ -122,6 +123,7 @@ namespace MimeNex
 
             if (ScramblerData.CRC32_checksum != calculated_checksum)
             {
+                ScramblerData = Previous_ScramblerData;
                 return (false);
             }
 
@@ -134,6 +136,7 @@ namespace MimeNex
             int intlength;
 
             int data_pointer = 0;
+            _SCRAMBLER_DATA Previous_ScramblerData = ScramblerData;
 
             FileInfo f_Info = new FileInfo(path);
             long l_Size = f_Info.Length;
@@ -213,6 +216,7 @@ namespace MimeNex
 
             if (ScramblerData.CRC32_checksum != calculated_checksum)
             {
+                ScramblerData = Previous_ScramblerData;
                 return (false);
             }
 

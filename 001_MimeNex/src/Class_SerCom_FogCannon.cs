@@ -2015,16 +2015,7 @@ namespace MimeNex
                     AnalogData.Batterispænding = (ReturnBytes[2] + 256 * ReturnBytes[3]) / 100f;
                     AnalogData.U_12V_Extern = (ReturnBytes[4] + 256 * ReturnBytes[5] + 65536 * ReturnBytes[6] + 16777216 * ReturnBytes[7]) / 100f;
                     AnalogData.I_12V_Extern = ReturnBytes[8] + 256 * ReturnBytes[9] + 65536 * ReturnBytes[10] + 16777216 * ReturnBytes[11];
-                    // The board temperature is rebuilt by hand as a signed 16-bit value when the
-                    // high byte is above 128. Example: bytes FE FF give -1.
-                    if (ReturnBytes[13] > 128)
-                    {
-                        AnalogData.Board_Temperatur = ReturnBytes[12] - 255 - 256 * (ReturnBytes[13] - 255);
-                    }
-                    else
-                    {
-                        AnalogData.Board_Temperatur = ReturnBytes[12] + 256 * ReturnBytes[13];
-                    }
+                    AnalogData.Board_Temperatur = BitConverter.ToInt16(ReturnBytes, 12);
 
                     // BitConverter reads little-endian on the platforms .NET Framework runs on,
                     // matching the byte order of the other fields.
@@ -3538,7 +3529,8 @@ namespace MimeNex
         }
 
 		/// <summary>
-		/// Basic_Crypto_Key must hold 16 bytes. Reading the settings first sets it up that way.
+		/// Basic_Crypto_Key must hold 16 bytes and the client and server arrays four entries each.
+		/// Reading the settings first sets them up that way.
 		/// </summary>
 		public bool Send_Set_API_Settings_IP_Card(string comport)
         {
@@ -3583,6 +3575,14 @@ namespace MimeNex
             if (API_Settings.API_Permissions.Allow_Get_Log_Info == true)
                 API_Settings.API_Permissions.API_Permissions_UInt32 = API_Settings.API_Permissions.API_Permissions_UInt32 | 0x200;
             Array.ConstrainedCopy(BitConverter.GetBytes(API_Settings.API_Permissions.API_Permissions_UInt32), 0, DataBytes, 17, 4);
+            // Clients at 21 to 36 and servers (address, then little-endian port) from 37, as Get
+            // reads them.
+            for (int i = 0; i < 4; i++)
+            {
+                Array.ConstrainedCopy(API_Settings.Allowed_Clients[i], 0, DataBytes, 21 + i * 4, 4);
+                Array.ConstrainedCopy(API_Settings.Servers_To_Contact[i].IP_Address, 0, DataBytes, 37 + i * 6, 4);
+                Array.ConstrainedCopy(BitConverter.GetBytes(API_Settings.Servers_To_Contact[i].Port_Nbr), 0, DataBytes, 41 + i * 6, 2);
+            }
             if (Send_Message_To_IP_Card(DataBytes, 61, comport, 200, false))
             {
                 if (ReturnBytes[0] == (byte)_IP_CARD_BOOTLOADER_TELEGRAM_TYPES.IP_CARD_SET_API_SETUP_REPLY)

@@ -1939,13 +1939,15 @@ namespace MimeNex
         }
 
         /// <summary>
-        /// Throws and is caught as a failure if the client was never created.
+        /// Throws and is caught as a failure if there is no client: never created, or already
+        /// stopped. The closed client is dropped, so the next Start_Client makes a new one.
         /// </summary>
         public bool Stop_Client()
         {
             try
             {
                 Client_Data.Client.Close();
+                Client_Data.Client = null;
                 this.Client_Data.Client_Forbundet = false;
             }
             catch (System.Exception e)

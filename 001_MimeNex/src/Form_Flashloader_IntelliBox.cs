@@ -60,7 +60,7 @@ namespace MimeNex
                     }
                     else if (Properties.Settings.Default.Selected_Device == "UniBusCard")
                     {
-                        if (DataScrambler.load_file_for_bootloader(Properties.Settings.Default.UniBusCard_Flash_File_Path) == false)
+                        if (DataScrambler.load_file_for_bootloader_IP_Card(Properties.Settings.Default.UniBusCard_Flash_File_Path) == false)
                         {
                             MessageBox.Show("Selected Flash File corrupt or wrong format!");
                             return;
@@ -264,69 +264,29 @@ namespace MimeNex
                 {
                     MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "Bad File Name!"));
                 }
+                else if (Properties.Settings.Default.Selected_Device == "IPCard")
+                {
+                    Properties.Settings.Default.IP_Card_Flash_File_Path = openFileDialog2.FileName;
+                }
+                else if (Properties.Settings.Default.Selected_Device == "MultiCard")
+                {
+                    Properties.Settings.Default.MultiCard_Flash_File_Path = openFileDialog2.FileName;
+                }
+                else if (Properties.Settings.Default.Selected_Device == "UniBusCard")
+                {
+                    Properties.Settings.Default.UniBusCard_Flash_File_Path = openFileDialog2.FileName;
+                }
                 else
                 {
                     Properties.Settings.Default.IntelliBox_Flash_File_Path = openFileDialog2.FileName;
                 }
-                textBox_FlashFile.Text = Properties.Settings.Default.IntelliBox_Flash_File_Path;
-                try
+                // Load_Flash_File checks and loads the selected device's file, and shows the reason
+                // when it refuses it.
+                if (Load_Flash_File() == false)
                 {
-                    if (Properties.Settings.Default.Selected_Device == "IntelliBox")
-                    {
-                        if (Properties.Settings.Default.IntelliBox_Flash_File_Path.ToLower().Contains("intellibox") == false)
-                        {
-                            MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "Selected Flash File is not for the seleted target!"));
-                            return;
-                        }
-                        if (DataScrambler.load_file_for_bootloader(Properties.Settings.Default.IntelliBox_Flash_File_Path) == false)
-                        {
-                            MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "Selected Flash File corrupt or wrong format!"));
-                            return;
-                        }
-                    }
-                    else if (Properties.Settings.Default.Selected_Device == "MultiCard")
-                    {
-                        if (Properties.Settings.Default.MultiCard_Flash_File_Path.ToLower().Contains("multicard") == false)
-                        {
-                            MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "Selected Flash File is not for the seleted target!"));
-                            return;
-                        }
-                        if (DataScrambler.load_file_for_bootloader(Properties.Settings.Default.MultiCard_Flash_File_Path) == false)
-                        {
-                            MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "Selected Flash File corrupt or wrong format!"));
-                            return;
-                        }
-                    }
-                    else if (Properties.Settings.Default.Selected_Device == "UniBusCard")
-                    {
-                        if (Properties.Settings.Default.UniBusCard_Flash_File_Path.ToLower().Contains("unibuscard") == false)
-                        {
-                            MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "Selected Flash File is not for the seleted target!"));
-                            return;
-                        }
-                        if (DataScrambler.load_file_for_bootloader_IP_Card(Properties.Settings.Default.UniBusCard_Flash_File_Path) == false)
-                        {
-                            MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "Selected Flash File corrupt or wrong format!"));
-                            return;
-                        }
-                    }
-                    else
-                    {
-                        // A selected device outside the three listed above returns here without
-                        // programming anything.
-                        return;
-                    }
-                    textBox_Programmer_Comments.Text = DataScrambler.ScramblerData.Comments;
-                    textBox_Programmer_Destination.Text = DataScrambler.ScramblerData.AllowedDestination;
-                    textBox_Programmer_PFF_Generated_Time.Text = DataScrambler.ScramblerData.TimeOfScrambling.ToString("dd-MM-yyyy HH:mm:ss");
-                    textBox_Programmer_Scource_Created_Time.Text = DataScrambler.ScramblerData.TimeOfAssembly.ToString("dd-MM-yyyy HH:mm:ss");
-                    textBox_Programmer_SoftwareVersion.Text = DataScrambler.ScramblerData.SoftwareVersion;
-                }
-                catch (Exception hej)
-                {
-                    MessageBox.Show(hej.Message);
                     return;
                 }
+                textBox_FlashFile.Text = openFileDialog2.FileName;
             }
             // IPCard and UniBusCard use the SerCom_FogCannon port, while IntelliBox and MultiCard
             // use SerCom. If the port fails to open, nothing is sent.
@@ -581,9 +541,9 @@ namespace MimeNex
         {
             int trynumber = 0;
             byte read = 0;
-            // Asks for a file only when the IP card path is empty. Otherwise it programs whatever
-            // DataScrambler already holds.
-            if (Properties.Settings.Default.IP_Card_Flash_File_Path == "")
+            // Asks for a file only for an IP card whose path is empty. Otherwise it programs
+            // whatever DataScrambler already holds.
+            if ((Properties.Settings.Default.Selected_Device == "IPCard") && (Properties.Settings.Default.IP_Card_Flash_File_Path == ""))
             {
                 if (openFileDialog2.ShowDialog() != DialogResult.OK)
                 {

@@ -397,7 +397,7 @@ namespace MimeNex
                 // Shows the raw second count, then the same value as
                 // years/days/hours/minutes/seconds on the next line.
                 textBox_LifeTime.Text = Language.Translate_Text("FogCannonMonitor", "SystemRunTime:") + " " + SerCom.IPCard_Status.Lifetime_counter + Language.Translate_Text("FogCannonMonitor", "Seconds.") + " =>" + '\r' + '\n';
-                textBox_LifeTime.Text = textBox_LifeTime.Text + SerCom.ToYDHMS_String(SerCom.IPCard_Status.Lifetime_counter) + '\r' + '\n' + '\r' + '\n';
+                textBox_LifeTime.Text = textBox_LifeTime.Text + SerCom.ToYDHMS_NoCor_String(SerCom.IPCard_Status.Lifetime_counter) + '\r' + '\n' + '\r' + '\n';
                 // This starts as null, and string concatenation treats null as empty. ON gets a
                 // leading space and OFF does not, so the result for switch 1 ON and switch 2 OFF
                 // begins " ON - OFF - ".

@@ -149,6 +149,7 @@ namespace MimeNex
         {
             textBox_EntryCode.Text = "";
             Escape_Pressed = false;
+            Entered_Password = "";
             Edit_Index = -1;
             this.Text = Language.Translate_Text("FormPassword", "Enter Password");
         }
@@ -175,7 +176,7 @@ namespace MimeNex
                 case 38: //UP
                     break;
                 case 36: //Home
-                    Edit_Index = 0;
+                    Edit_Index = Math.Min(0, Entered_Password.Length - 1);
                     opdater_Password_Tekst();
                     break;
                 case 35: //End

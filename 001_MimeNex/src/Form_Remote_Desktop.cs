@@ -124,6 +124,8 @@ namespace MimeNex
         private void Form_Remote_Desktop_Load(object sender, EventArgs e)
         {
             TrådRun = true;
+            // An Esc that ended an earlier remote desktop on the same SerCom must not end this one.
+            SerCom.Escape_Pressed = false;
             Thread_Opdater = new Thread(thread_OpdaterData);
 
             // The setting "LAN" selects the network client; any other value is taken as a serial

@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MimeNex.Tests
+{
+    /// <summary>
+    /// Answers the modal dialogs the code under test opens on this thread (a WinForms timer ticks
+    /// inside their modal loops): an open-file dialog gets FileToOpen (or is cancelled when it is
+    /// null), every other dialog is closed. Each dialog is recorded as "Open" or its message text.
+    /// </summary>
+    internal sealed class ModalDialogs : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+        public readonly List<string> Seen = new List<string>();
+        public string FileToOpen;
+
+        public ModalDialogs()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Control[] all = All(form).ToArray();
+                    Button open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+                    if (open != null && FileToOpen != null)
+                    {
+                        all.Where(c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).First().Text = FileToOpen;
+                        Seen.Add("Open");
+                        open.PerformClick();
+                        continue;
+                    }
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Seen.Add(open != null ? "Open" : (text?.GetValue(form) as string ?? form.Text));
+                    form.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Runs the message loop for ms milliseconds, or until done.</summary>
+        public static void Pump(int ms, Func<bool> done = null)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end && (done == null || !done()))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    public class FlashLoaderTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "mimenex-flash-" + Guid.NewGuid().ToString("N"));
+        private readonly Class_SetupDataHandler sd = new Class_SetupDataHandler();
+
+        public FlashLoaderTests()
+        {
+            Directory.CreateDirectory(dir);
+            Properties.Settings.Default.IntelliBox_Flash_File_Path = "";
+            Properties.Settings.Default.IP_Card_Flash_File_Path = "";
+            Properties.Settings.Default.MultiCard_Flash_File_Path = "";
+            Properties.Settings.Default.UniBusCard_Flash_File_Path = "";
+            Properties.Settings.Default.DefaultComport = Path.Combine(dir, "no-such-port");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Writes a .pff (protocol.md §4 E3): page numbers take one byte, or two for the IP card and
+        /// UniBus card. Every page is filled with its own number's low byte.
+        /// </summary>
+        private string Pff(string name, bool twoBytePageNumbers, string version, ushort[] pages, bool badCrc = false)
+        {
+            var file = new MemoryStream();
+            var w = new BinaryWriter(file);
+            w.Write(new DateTime(2024, 5, 6, 7, 8, 9).ToBinary());
+            w.Write(new DateTime(2024, 5, 1, 2, 3, 4).ToBinary());
+            foreach (string text in new[] { version, "EU", "test image" })
+            {
+                w.Write(text.Length);
+                w.Write(Encoding.ASCII.GetBytes(text));
+            }
+            w.Write(pages.Length);
+            foreach (ushort page in pages)
+            {
+                if (twoBytePageNumbers)
+                {
+                    w.Write(page);
+                }
+                else
+                {
+                    w.Write((byte)page);
+                }
+                w.Write(Enumerable.Repeat((byte)page, 256).ToArray());
+            }
+            w.Flush();
+            byte[] body = file.ToArray();
+            uint crc = new Class_CRC32().crc32(body, 0, body.Length, 0);
+            w.Write(badCrc ? crc ^ 1 : crc);
+            string path = Path.Combine(dir, name);
+            File.WriteAllBytes(path, file.ToArray());
+            return path;
+        }
+
+        private Form_Flashloader_IntelliBox NewForm()
+        {
+            var fc = new Class_SerCom_FogCannon(sd);
+            var ib = new Class_SerCom_IntelliBox_IPCard(sd, new Class_LAN_Data(), new Class_Endpoint_Data_Handler(sd), fc);
+            return new Form_Flashloader_IntelliBox(ib, sd, fc);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void A_File_That_Fails_Its_Crc_Leaves_The_Last_Good_File_Loaded(bool ipCardReader)
+        {
+            string good = Pff("good.pff", ipCardReader, "good", new ushort[] { 1, 2 });
+            string bad = Pff("bad.pff", ipCardReader, "rejected", new ushort[] { 7, 8, 9 }, badCrc: true);
+            var scrambler = new Class_AtmelHexScrambler();
+            Func<string, bool> load = ipCardReader ? (Func<string, bool>)scrambler.load_file_for_bootloader_IP_Card : scrambler.load_file_for_bootloader;
+
+            Assert.True(load(good));
+            Assert.False(load(bad));
+
+            Assert.Equal("good", scrambler.ScramblerData.SoftwareVersion);
+            Assert.Equal(2, scrambler.ScramblerData.number_of_pages);
+            Assert.Equal(new ushort[] { 1, 2 }, scrambler.ScramblerData.pagedata.Select(p => p.page_number));
+            Assert.Equal(2, scrambler.ScramblerData.pagedata[1].page_data_bytes[255]);
+        }
+
+        [Fact]
+        public void Opening_The_Form_For_A_UniBus_Card_Reads_Its_Stored_File_With_Two_Byte_Page_Numbers()
+        {
+            Properties.Settings.Default.Selected_Device = "UniBusCard";
+            Properties.Settings.Default.UniBusCard_Flash_File_Path = Pff("fw_unibuscard.pff", true, "UB 1.2", new ushort[] { 3, 600 });
+            using (var dialogs = new ModalDialogs())
+            using (Form_Flashloader_IntelliBox form = NewForm())
+            {
+                Assert.Empty(dialogs.Seen);
+                Assert.Equal("UB 1.2", form.DataScrambler.ScramblerData.SoftwareVersion);
+                Assert.Equal(new ushort[] { 3, 600 }, form.DataScrambler.ScramblerData.pagedata.Select(p => p.page_number));
+            }
+        }
+
+        [Theory]
+        [InlineData("MultiCard", "fw_multicard.pff", false)]
+        [InlineData("UniBusCard", "fw_unibuscard.pff", true)]
+        [InlineData("IPCard", "fw_ipcard.pff", true)]
+        public void Program_With_No_Stored_File_Keeps_And_Loads_The_Chosen_File_For_The_Selected_Device(string device, string name, bool twoBytePageNumbers)
+        {
+            Properties.Settings.Default.Selected_Device = device;
+            string file = Pff(name, twoBytePageNumbers, device + " 2.0", new ushort[] { 4, 5, 6 });
+            using (var dialogs = new ModalDialogs())
+            using (Form_Flashloader_IntelliBox form = NewForm())
+            {
+                form.Show();
+                ModalDialogs.Pump(300);
+                dialogs.Seen.Clear();
+                dialogs.FileToOpen = file;
+
+                ((Button)form.Controls.Find("button_Program", true)[0]).PerformClick();
+
+                Assert.Equal("Open", dialogs.Seen.FirstOrDefault());
+                string stored = device == "MultiCard" ? Properties.Settings.Default.MultiCard_Flash_File_Path
+                    : device == "UniBusCard" ? Properties.Settings.Default.UniBusCard_Flash_File_Path
+                    : Properties.Settings.Default.IP_Card_Flash_File_Path;
+                Assert.Equal(file, stored);
+                Assert.Equal(device + " 2.0", form.DataScrambler.ScramblerData.SoftwareVersion);
+                Assert.Equal(new ushort[] { 4, 5, 6 }, form.DataScrambler.ScramblerData.pagedata.Select(p => p.page_number));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Program_For_A_UniBus_Card_With_A_Stored_File_Flashes_It_Without_Asking_For_The_IP_Cards_File()
+        {
+            Properties.Settings.Default.Selected_Device = "UniBusCard";
+            Properties.Settings.Default.UniBusCard_Flash_File_Path = Pff("fw_unibuscard.pff", true, "UB 3.0", new ushort[] { 1, 600 });
+            Properties.Settings.Default.DefaultComport = Environment.GetEnvironmentVariable("FOGCANNON_PORT");
+            using (var dialogs = new ModalDialogs())
+            using (Form_Flashloader_IntelliBox form = NewForm())
+            {
+                form.Show();
+                ModalDialogs.Pump(300);
+                dialogs.Seen.Clear();
+
+                ((Button)form.Controls.Find("button_Program", true)[0]).PerformClick();
+
+                Assert.Equal("", Properties.Settings.Default.IP_Card_Flash_File_Path);
+                Assert.Empty(dialogs.Seen);
+                Assert.Contains("Success", form.Controls.Find("textBox_Programmer_Messages", true)[0].Text);
+                form.Close();
+            }
+        }
+    }
+}
