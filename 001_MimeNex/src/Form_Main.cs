@@ -235,11 +235,15 @@ namespace MimeNex
                 if (Forbind_IntelliBox())
                     SerCom_IntelliBox.Send_Machine_Info_Request_IP_Card(Portname);
             }
-            else
+            else if (SerCom_FogCannon.OpenComPort(Portname))
             {
                 SerCom_FogCannon.ComFejl = !SerCom_FogCannon.HentSoftwareVersion(Portname, true);
             }
-            Poll_Run = true;
+            else
+            {
+                SerCom_FogCannon.ComFejl = true;
+            }
+            Poll_Run = Portname == "LAN" || SerCom_FogCannon.AktivComport.IsOpen;
             Thread_Poll = new System.Threading.Thread(() =>
             {
                 while (Poll_Run)
@@ -265,6 +269,8 @@ namespace MimeNex
             Thread_Poll.Join();
             if (Port == "LAN")
                 SerCom_IntelliBox.CloseComport();
+            else
+                SerCom_FogCannon.CloseComport();
         }
 
         /// <summary>

@@ -9,69 +9,6 @@ using Xunit;
 
 namespace MimeNex.Tests
 {
-    /// <summary>
-    /// Answers the modal dialogs the code under test opens on this thread (a WinForms timer ticks
-    /// inside their modal loops): an open-file dialog gets FileToOpen (or is cancelled when it is
-    /// null), every other dialog is closed. Each dialog is recorded as "Open" or its message text.
-    /// </summary>
-    internal sealed class ModalDialogs : IDisposable
-    {
-        private readonly Timer timer = new Timer { Interval = 100 };
-        public readonly List<string> Seen = new List<string>();
-        public string FileToOpen;
-
-        public ModalDialogs()
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    Control[] all = All(form).ToArray();
-                    Button open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
-                    if (open != null && FileToOpen != null)
-                    {
-                        all.Where(c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).First().Text = FileToOpen;
-                        Seen.Add("Open");
-                        open.PerformClick();
-                        continue;
-                    }
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Seen.Add(open != null ? "Open" : (text?.GetValue(form) as string ?? form.Text));
-                    form.Close();
-                }
-            };
-            timer.Start();
-        }
-
-        /// <summary>Runs the message loop for ms milliseconds, or until done.</summary>
-        public static void Pump(int ms, Func<bool> done = null)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end && (done == null || !done()))
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control child in All(c))
-                {
-                    yield return child;
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            timer.Dispose();
-        }
-    }
-
     public class FlashLoaderTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "mimenex-flash-" + Guid.NewGuid().ToString("N"));

@@ -13,7 +13,7 @@ namespace MimeNex.Tests
         public FormPasswordTests()
         {
             entry = (TextBox)form.Controls.Find("textBox_EntryCode", true)[0];
-            Raise(form, "OnShown", EventArgs.Empty);
+            Ui.Raise(form, "OnShown", EventArgs.Empty);
         }
 
         public void Dispose()
@@ -21,27 +21,14 @@ namespace MimeNex.Tests
             form.Dispose();
         }
 
-        /// <summary>Raises a control's event as WinForms does, through its protected On... method.</summary>
-        internal static void Raise(Control control, string method, EventArgs e)
-        {
-            try
-            {
-                control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
         private void Type(char key)
         {
-            Raise(entry, "OnKeyPress", new KeyPressEventArgs(key));
+            Ui.Raise(entry, "OnKeyPress", new KeyPressEventArgs(key));
         }
 
         private void Press(Keys key)
         {
-            Raise(entry, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
+            Ui.Raise(entry, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
         }
 
         [Fact]
@@ -61,7 +48,7 @@ namespace MimeNex.Tests
             Type('2');
             Type('3');
             // Closed with the window's X: neither Enter nor Esc cleared the digits.
-            Raise(form, "OnShown", EventArgs.Empty);
+            Ui.Raise(form, "OnShown", EventArgs.Empty);
 
             Type('\b');
             Type('7');

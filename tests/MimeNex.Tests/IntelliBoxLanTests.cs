@@ -52,7 +52,7 @@ namespace MimeNex.Tests
                 var first = new Form_Remote_Desktop(ib, sd);
                 first.Show();
                 ModalDialogs.Pump(300);
-                FormPasswordTests.Raise(first, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                Ui.Raise(first, "OnKeyDown", new KeyEventArgs(Keys.Escape));
                 ModalDialogs.Pump(3000, () => first.IsDisposed);
                 Assert.True(first.IsDisposed);
                 dialogs.Seen.Clear();
