@@ -77,6 +77,23 @@ namespace MimeNex.Tests
 
     internal static class Ui
     {
+        /// <summary>
+        /// Clicks a menu entry of the main window, found by its path of texts, e.g. "Fog Cannon",
+        /// "System Report". A screen it opens is modal: answer it with ModalDialogs.Handle.
+        /// </summary>
+        public static void Click(Form_Main main, params string[] path)
+        {
+            ToolStripItemCollection items = main.MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string text in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
+                item.ShowDropDown();
+                items = item.DropDownItems;
+            }
+            item.PerformClick();
+        }
+
         /// <summary>Types the text into the control, one KeyPress a character.</summary>
         public static void Type(Control control, string text)
         {
