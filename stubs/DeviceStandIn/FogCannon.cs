@@ -154,7 +154,7 @@ namespace DeviceStandIn
                           | ((rel & 2) != 0 ? 0x20 : 0) | ((rel & 1) != 0 ? 0x40 : 0)); // heat on, ready at start, relays
             s[4] = 0x02;                                                  // fluid in heat exchanger
             s[5] = (byte)(RemoteBlocked ? 0x08 : 0);                      // REM_BLOCKED
-            s[6] = (byte)(TestShot ? 0x01 : 0);                           // REM_TESTFIRE
+            s[6] = (byte)((TestShot ? 0x01 : 0) | 0x02);                  // REM_TESTFIRE, Remotely_Controlled (IP card fitted)
             s[7] = 0;
             return s;
         }

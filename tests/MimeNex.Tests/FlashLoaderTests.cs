@@ -29,41 +29,9 @@ namespace MimeNex.Tests
             Directory.Delete(dir, true);
         }
 
-        /// <summary>
-        /// Writes a .pff (protocol.md §4 E3): page numbers take one byte, or two for the IP card and
-        /// UniBus card. Every page is filled with its own number's low byte.
-        /// </summary>
         private string Pff(string name, bool twoBytePageNumbers, string version, ushort[] pages, bool badCrc = false)
         {
-            var file = new MemoryStream();
-            var w = new BinaryWriter(file);
-            w.Write(new DateTime(2024, 5, 6, 7, 8, 9).ToBinary());
-            w.Write(new DateTime(2024, 5, 1, 2, 3, 4).ToBinary());
-            foreach (string text in new[] { version, "EU", "test image" })
-            {
-                w.Write(text.Length);
-                w.Write(Encoding.ASCII.GetBytes(text));
-            }
-            w.Write(pages.Length);
-            foreach (ushort page in pages)
-            {
-                if (twoBytePageNumbers)
-                {
-                    w.Write(page);
-                }
-                else
-                {
-                    w.Write((byte)page);
-                }
-                w.Write(Enumerable.Repeat((byte)page, 256).ToArray());
-            }
-            w.Flush();
-            byte[] body = file.ToArray();
-            uint crc = new Class_CRC32().crc32(body, 0, body.Length, 0);
-            w.Write(badCrc ? crc ^ 1 : crc);
-            string path = Path.Combine(dir, name);
-            File.WriteAllBytes(path, file.ToArray());
-            return path;
+            return PffFile.Write(Path.Combine(dir, name), twoBytePageNumbers, version, pages, badCrc);
         }
 
         private Form_Flashloader_IntelliBox NewForm()

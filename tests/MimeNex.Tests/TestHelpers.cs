@@ -8,9 +8,9 @@ namespace MimeNex.Tests
 {
     /// <summary>
     /// Answers the modal dialogs the code under test opens on this thread (a WinForms timer ticks
-    /// inside their modal loops): an open-file dialog gets FileToOpen (or is cancelled when it is
-    /// null), a dialog that Handle takes (returns true for) is left to it, every other dialog is
-    /// closed. Each dialog is recorded as "Open" or its message text.
+    /// inside their modal loops): an open-file or save-file dialog gets FileToOpen (or is cancelled
+    /// when it is null), a dialog that Handle takes (returns true for) is left to it, every other
+    /// dialog is closed. Each dialog is recorded as "Open", "Save" or its message text.
     /// </summary>
     internal sealed class ModalDialogs : IDisposable
     {
@@ -23,23 +23,26 @@ namespace MimeNex.Tests
         {
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
                     if (Handle(form))
                     {
                         continue;
                     }
                     Control[] all = All(form).ToArray();
-                    Button open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+                    Button open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
                     if (open != null && FileToOpen != null)
                     {
                         all.Where(c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).First().Text = FileToOpen;
-                        Seen.Add("Open");
+                        // Mono's save dialog refuses to save while the folder it starts in, the
+                        // desktop, does not exist (as on a machine without a desktop).
+                        System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+                        Seen.Add(open.Text);
                         open.PerformClick();
                         continue;
                     }
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Seen.Add(open != null ? "Open" : (text?.GetValue(form) as string ?? form.Text));
+                    Seen.Add(open != null ? open.Text : (text?.GetValue(form) as string ?? form.Text));
                     form.Close();
                 }
             };
@@ -132,6 +135,45 @@ namespace MimeNex.Tests
         {
             Properties.Settings.Default.DefaultComport = port;
             Properties.Settings.Default.Selected_Device = device;
+        }
+    }
+
+    internal static class PffFile
+    {
+        /// <summary>
+        /// Writes a .pff (protocol.md §4 E3) to the path: page numbers take one byte, or two for
+        /// the IP card and UniBus card. Every page is filled with its own number's low byte.
+        /// </summary>
+        public static string Write(string path, bool twoBytePageNumbers, string version, ushort[] pages, bool badCrc = false)
+        {
+            var file = new System.IO.MemoryStream();
+            var w = new System.IO.BinaryWriter(file);
+            w.Write(new DateTime(2024, 5, 6, 7, 8, 9).ToBinary());
+            w.Write(new DateTime(2024, 5, 1, 2, 3, 4).ToBinary());
+            foreach (string text in new[] { version, "EU", "test image" })
+            {
+                w.Write(text.Length);
+                w.Write(System.Text.Encoding.ASCII.GetBytes(text));
+            }
+            w.Write(pages.Length);
+            foreach (ushort page in pages)
+            {
+                if (twoBytePageNumbers)
+                {
+                    w.Write(page);
+                }
+                else
+                {
+                    w.Write((byte)page);
+                }
+                w.Write(Enumerable.Repeat((byte)page, 256).ToArray());
+            }
+            w.Flush();
+            byte[] body = file.ToArray();
+            uint crc = new Class_CRC32().crc32(body, 0, body.Length, 0);
+            w.Write(badCrc ? crc ^ 1 : crc);
+            System.IO.File.WriteAllBytes(path, file.ToArray());
+            return path;
         }
     }
 }
