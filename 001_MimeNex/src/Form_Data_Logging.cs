@@ -442,9 +442,9 @@ namespace MimeNex
             // next tick and interleave two rows in the file.
             Save_Data_Timer.Enabled = false;
             Save_data_To_File();
-            // The timer is re-enabled after the write even though the write's catch block disabled
-            // it.
-            Save_Data_Timer.Enabled = true;
+            // The timer is re-enabled only while logging runs, so a stop, a close or a failed
+            // write (its catch block clears the flag) ends the recording.
+            Save_Data_Timer.Enabled = DataLogging_Running;
         }
 
 
@@ -619,6 +619,7 @@ namespace MimeNex
                 {
                     MessageBox.Show("Bad Log Interval");
                     DataLogging_Running = false;
+                    return;
                 }
                 // The first row is written immediately, so sample 1 is at the start time and not
                 // one interval later.
@@ -1081,6 +1082,7 @@ namespace MimeNex
                 }
             }
             DataLogging_Running = false;
+            Save_Data_Timer.Enabled = false;
             Logging_Thread_OK_To_Run = false;
             // This blocks the UI thread until the worker leaves its loop. A worker stuck in a
             // device call would hold the close here.

@@ -233,6 +233,66 @@ namespace MimeNex.Tests
             }
         }
 
+        /// <summary>J7: closing the screen while it records, answering OK, stops the recording.</summary>
+        [Fact]
+        public void J7_Closing_Data_Logging_While_It_Records_Stops_The_Recording()
+        {
+            Devices.Use(Devices.FogCannon, "FogCannon");
+            string file = Path.Combine(Path.GetTempPath(), "mimenex-log-" + Guid.NewGuid().ToString("N") + ".csv");
+            Use_Thermocouple_Logger(file);
+            try
+            {
+                using (var dialogs = new ModalDialogs())
+                {
+                    Func<Form, bool> script = screen.For<Form_Data_Logging>(logging =>
+                    {
+                        ScreenScript.Find<Button>(logging, "button_Start_Stop_Logging").PerformClick();
+                        ModalDialogs.Pump(700);
+                    });
+                    dialogs.Handle = form => ScreenScript.PressOk(form, "Datarecording is running!") || script(form);
+                    Ui.Click(main, "Fog Cannon", "Data Logging");
+                    screen.Check();
+                }
+                ModalDialogs.Pump(300);
+                int closed = Lines(file).Length;
+                Assert.True(closed >= 2);
+                ModalDialogs.Pump(1500);
+                Assert.Equal(closed, Lines(file).Length);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>J7: a log interval that is not a number is refused and writes no file.</summary>
+        [Fact]
+        public void J7_A_Bad_Log_Interval_Is_Refused_Without_Writing_The_Data_File()
+        {
+            Devices.Use(Devices.FogCannon, "FogCannon");
+            string file = Path.Combine(Path.GetTempPath(), "mimenex-log-" + Guid.NewGuid().ToString("N") + ".csv");
+            Use_Thermocouple_Logger(file);
+            try
+            {
+                using (var dialogs = new ModalDialogs())
+                {
+                    dialogs.Handle = screen.For<Form_Data_Logging>(logging =>
+                    {
+                        ScreenScript.Find<TextBox>(logging, "textBox_LogInterval").Text = "fast";
+                        ScreenScript.Find<Button>(logging, "button_Start_Stop_Logging").PerformClick();
+                    });
+                    Ui.Click(main, "Fog Cannon", "Data Logging");
+                    screen.Check();
+                    Assert.Equal(new[] { "Bad Log Interval" }, dialogs.Seen);
+                }
+                Assert.False(File.Exists(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>
         /// J8: while the remote-signal monitor is open the main window polls the fog cannon, and the
         /// monitor shows the remote flags: a blocked machine shows "System Blocked" in red. Serial
