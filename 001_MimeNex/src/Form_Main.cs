@@ -56,6 +56,7 @@ namespace MimeNex
             label_Status = new Label();
 
             menu_Connection.DropDownOpening += menu_Connection_DropDownOpening;
+            // A placeholder, so the menu opens and DropDownOpening fills in the ports.
             menu_Connection.DropDownItems.Add("-");
             foreach (string Device in new string[] { "IntelliBox", "IPCard", "UniBusCard", "MultiCard", "FogCannon" })
             {
