@@ -91,7 +91,12 @@ namespace MimeNex
             Punkt(menu_FogCannon, "Debug Extension Card", () => Vis_Resultat("Debug Extension Card", SerCom_FogCannon.DebugExtensionCard(Port)));
             menu_FogCannon.DropDownItems.Add(new ToolStripSeparator());
             Punkt(menu_FogCannon, "Fluid Log Info", () => Vis_Resultat("Fluid Log Info", SerCom_FogCannon.I2C_Dunk_Get_FluidLog_Info(Port)));
-            Punkt(menu_FogCannon, "Fluid Usage Log", () => Vis_Resultat("Fluid Usage Log", SerCom_FogCannon.I2C_Dunk_Get_UsageLog(Port)));
+            Punkt(menu_FogCannon, "Fluid Usage Log", () =>
+            {
+                // The lifetimes are split with the clock correction of the fog cannon's firmware.
+                SerCom_FogCannon.HentSoftwareVersion(Port, false);
+                Vis_Resultat("Fluid Usage Log", SerCom_FogCannon.I2C_Dunk_Get_UsageLog(Port));
+            });
             Punkt(menu_FogCannon, "Fluid Usage Pattern", () => Vis_Resultat("Fluid Usage Pattern", SerCom_FogCannon.I2C_Dunk_Get_Fluid_Usage_Pattern(Port)));
             Punkt(menu_FogCannon, "Fluid Log Debug Data", () => Vis_Resultat("Fluid Log Debug Data", SerCom_FogCannon.I2C_Dunk_Get_Debug_Data(Port)));
 
@@ -101,7 +106,7 @@ namespace MimeNex
             Punkt(menu_IPCard, "Password", () => new Form_Password_IPCard(SerCom_FogCannon, SetupDataHandler).ShowDialog(this));
             Punkt(menu_IPCard, "Location ID", () => new Form_Location_ID(SerCom_FogCannon, SetupDataHandler).ShowDialog(this));
             Punkt(menu_IPCard, "API Setup", () => new Form_IPCard_API_Setup(SerCom_FogCannon, SetupDataHandler).ShowDialog(this));
-            Punkt(menu_IPCard, "UniBus Card Status", () => Vis_Resultat("UniBus Card Status", SerCom_FogCannon.Send_Get_Status_UniBusCard(Port)));
+            Punkt(menu_IPCard, "UniBus Card Status", Vis_UniBusCard_Status);
             menu_IPCard.DropDownItems.Add(new ToolStripSeparator());
             Punkt(menu_IPCard, "LAN: Ping", () => Kør_IntelliBox("LAN: Ping", p => SerCom_IntelliBox.Send_PING_IP_Card(p)));
             Punkt(menu_IPCard, "LAN: Announce", () => Kør_IntelliBox("LAN: Announce", p => SerCom_IntelliBox.Send_Machine_Announce_Request_IP_Card(p)));
@@ -163,6 +168,31 @@ namespace MimeNex
                 Tekst = (bool)Svar ? Language.Translate_Text("Main", "Done") : Language.Translate_Text("Main", "No contact to FogCannon, command not Supported or command not allowed by settings");
             }
             MessageBox.Show(this, Tekst, Language.Translate_Text("Main", Kommando));
+        }
+
+        /// <summary>
+        /// Shows the UniBus card's status values, one a line; the lifetime is the card's own counter.
+        /// </summary>
+        void Vis_UniBusCard_Status()
+        {
+            if (!SerCom_FogCannon.Send_Get_Status_UniBusCard(Port))
+            {
+                Vis_Resultat("UniBus Card Status", false);
+                return;
+            }
+            Class_SerCom_FogCannon._UniBusCard_Status Status = SerCom_FogCannon.UniBusCard_Status;
+            string Tekst = Language.Translate_Text("Main", "Lifetime:") + " " + Status.lifetime_counter + " = " + SerCom_FogCannon.ToYDHMS_NoCor_String(Status.lifetime_counter) + "\r\n"
+                + Language.Translate_Text("Main", "Supply Voltage:") + " " + Status.supply_voltage.ToString("#0.0") + " V\r\n"
+                + Language.Translate_Text("Main", "IO Bits:") + " " + BitConverter.ToString(Status.IO_Bits) + "\r\n"
+                + Language.Translate_Text("Main", "Remote System Control Data:") + " " + BitConverter.ToString(Status.Remote_system_control_data) + "\r\n"
+                + Language.Translate_Text("Main", "Remote Smoke Time Override:") + " " + Status.Remote_Smoke_Time_Override + "\r\n"
+                + Language.Translate_Text("Main", "State Flags:") + " " + BitConverter.ToString(Status.State_Flags);
+            if (Status.DipStatusValid)
+            {
+                Tekst += "\r\n" + Language.Translate_Text("Main", "Program Dips:") + " 0x" + Status.Program_Dips.ToString("X4") + "\r\n"
+                    + Language.Translate_Text("Main", "Address Dips:") + " " + Status.Address_Dips;
+            }
+            MessageBox.Show(this, Tekst, Language.Translate_Text("Main", "UniBus Card Status"));
         }
 
         void Send_PumpData(string Kommando, string Eksempel, Func<string, string, string, bool> Send)
@@ -421,6 +451,14 @@ namespace MimeNex
                     Class_Endpoint_Struct Endpoint = Endpoint_Data_Handler.Endpoint_Data.Endpoint_List[i];
                     menu_Connection.DropDownItems.Add("   " + Endpoint.Identification_String + " (" + Endpoint.Endpoint + ")", null, (s, a) => Rediger_Endpoint(Index));
                 }
+                // A new entry goes at the end of the list; Update saves it with the rest.
+                menu_Connection.DropDownItems.Add(Language.Translate_Text("Main", "Add Endpoint..."), null, (s, a) =>
+                {
+                    Class_Endpoint_Data Data = Endpoint_Data_Handler.Endpoint_Data;
+                    Array.Resize(ref Data.Endpoint_List, Data.Endpoint_List.Length + 1);
+                    Data.Endpoint_List[Data.Endpoint_List.Length - 1] = new Class_Endpoint_Struct { Identification_String = "", Endpoint = "", Password = "" };
+                    Rediger_Endpoint(Data.Endpoint_List.Length - 1);
+                });
             }
         }
 

@@ -442,10 +442,10 @@ namespace MimeNex.Tests
                          listed.Select(line => line.Split('\t').Last()));
         }
 
-        /// <summary>J11: the four fluid-container log readouts, each shown as text.</summary>
+        /// <summary>J11: the four fluid-container log readouts, each shown as text (usage lifetimes with the clock correction of the firmware read first).</summary>
         [Theory]
         [InlineData("Fluid Log Info", "Fluid Log Serial Number: 70100234\r\nFluid Log Software Version: FluidLog V1.03\r\nLifetime Total: ", "Nbr. of Reboots: 12\r\n")]
-        [InlineData("Fluid Usage Log", "Index: 0\r\nFogCannon Serial Number: 100234\r\nLifetime: ", "Index: 1\r\nFogCannon Serial Number: 100345\r\nLifetime: 81234 = ",
+        [InlineData("Fluid Usage Log", "Index: 0\r\nFogCannon Serial Number: 100234\r\nLifetime: ", "Index: 1\r\nFogCannon Serial Number: 100345\r\nLifetime: 81234 = 0 Y, 0 D, 22 H, 33 M, 54 S\r\n",
                     "Nbr. of Fog Releases: 12\r\n", "Index: 10\r\nEmpty\r\n - - - - - - - - - - - - - - - - \r\n")]
         [InlineData("Fluid Usage Pattern", "Pos:\tFC_Index:\tFluid Used:\r\n0\t1\t\t40\r\n1\t2\t\t53\r\n", "22\t3\t\t326\r\n23\t - \t\t - \r\n", "71\t - \t\t - \r\n")]
         [InlineData("Fluid Log Debug Data", "0 - 2\r\n1 - ", "\r\n37 - ")]

@@ -366,22 +366,27 @@ namespace MimeNex.Tests
             Assert.False(main.SerCom_FogCannon.Status_Data.REM_BLOCKED);
         }
 
-        /// <summary>J19: the UniBus card's status is read (with its dip switches) and the result shown.</summary>
+        /// <summary>J19: the UniBus card's status values are shown, the state flag following Announce / Un-Announce.</summary>
         [Fact]
-        public void J19_UniBus_Card_Status_Is_Read_With_Its_Dip_Switches()
+        public void J19_UniBus_Card_Status_Shows_Its_Values_And_Dip_Switches()
         {
             Devices.Use(Port, "UniBusCard");
             using (var dialogs = new ModalDialogs())
             {
-                Ui.Click(main, "IP Card", "UniBus Card Status");
-                Assert.Equal(new[] { "Done" }, dialogs.Seen);
-            }
+                foreach (string announce in new[] { "Announce", "Un-Announce" })
+                {
+                    dialogs.Seen.Clear();
+                    Ui.Click(main, "Fog Cannon", announce);
+                    Ui.Click(main, "IP Card", "UniBus Card Status");
 
-            Class_SerCom_FogCannon._UniBusCard_Status status = main.SerCom_FogCannon.UniBusCard_Status;
-            Assert.True(status.DipStatusValid);
-            Assert.Equal(((ushort)0x0012, (byte)3), (status.Program_Dips, status.Address_Dips));
-            Assert.Equal(24.2f, status.supply_voltage);
-            Assert.True(status.lifetime_counter >= 7654321);
+                    uint lifetime = main.SerCom_FogCannon.UniBusCard_Status.lifetime_counter;
+                    TimeSpan split = TimeSpan.FromSeconds(lifetime);
+                    Assert.True(lifetime >= 7654321);
+                    Assert.Equal(2, dialogs.Seen.Count);
+                    Assert.StartsWith("Lifetime: " + lifetime + " = 0 Y, " + split.Days + " D, " + split.Hours + " H, " + split.Minutes + " M, " + split.Seconds + " S\r\nSupply Voltage: 24.2 V\r\n", dialogs.Seen[1]);
+                    Assert.EndsWith("State Flags: " + (announce == "Announce" ? "01" : "00") + "-00\r\nProgram Dips: 0x0012\r\nAddress Dips: 3", dialogs.Seen[1]);
+                }
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -86,6 +87,61 @@ namespace MimeNex.Tests
             Assert.Equal("LAN", Properties.Settings.Default.DefaultComport);
             Assert.Equal(Devices.Lan, main.SetupDataHandler.Selected_IP_Endpoint);
             Assert.Equal("4321000000", System.Text.Encoding.ASCII.GetString(main.SetupDataHandler.Password));
+        }
+
+        /// <summary>
+        /// Add Endpoint... adds an empty entry that Update saves with the rest: the list read anew
+        /// is sorted, and Enter in the added entry's endpoint box lets the IP card answer through it.
+        /// </summary>
+        [Fact]
+        public void Added_Endpoints_Are_Saved_Sorted_And_One_Is_Selected_For_LAN()
+        {
+            File.Delete("Endpoint_Data.xml");
+            main.Select_Device("IPCard");
+            Func<Form, bool> edit = null;
+            using (var dialogs = new ModalDialogs())
+            {
+                dialogs.Handle = form =>
+                {
+                    if (!(form is Form_Encryption_Password))
+                        return edit(form);
+                    Ui.Type(form, "Depot#42\r");
+                    return true;
+                };
+                void Edit(string entry, string identification, string endpoint)
+                {
+                    var script = new ScreenScript();
+                    edit = script.For<Form_Endpoint_Edit>(f =>
+                    {
+                        if (identification == null)
+                        {
+                            Ui.Type(Box(f, "textBox_Endpoint"), "\r");
+                            return;
+                        }
+                        Box(f, "textBox_Identification").Text = identification;
+                        Box(f, "textBox_Endpoint").Text = endpoint;
+                        ScreenScript.Find<Button>(f, "button_Update").PerformClick();
+                    });
+                    Ui.Click(main, "Connection", entry);
+                    script.Check();
+                }
+
+                Assert.True(main.Indlæs_Endpoints());
+                Edit("   No Data! ()", "Gate house", "10.9.8.7:4001");
+                Edit("Add Endpoint...", "Depot stand-in", Devices.Lan);
+                Edit("Add Endpoint...", "Archive", "10.0.0.99:4001");
+                main.Endpoint_Data_Handler.Endpoint_Data = new Class_Endpoint_Data();
+                Assert.True(main.Indlæs_Endpoints());
+                ToolStripMenuItem menu_Connection = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First();
+                menu_Connection.ShowDropDown();
+                Assert.Equal(new[] { "   Archive (10.0.0.99:4001)", "   Depot stand-in (" + Devices.Lan + ")", "   Gate house (10.9.8.7:4001)" },
+                             menu_Connection.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).Where(t => t.StartsWith("   ")));
+
+                Edit("   Depot stand-in (" + Devices.Lan + ")", null, null);
+                dialogs.Seen.Clear();
+                Ui.Click(main, "IP Card", "LAN: Ping");
+                Assert.Equal(new[] { "104" }, dialogs.Seen);
+            }
         }
 
         [Fact]
