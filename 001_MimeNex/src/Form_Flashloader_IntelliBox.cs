@@ -99,6 +99,7 @@ namespace MimeNex
             }
             else
             {
+                string[] Stier_Før = { Properties.Settings.Default.IP_Card_Flash_File_Path, Properties.Settings.Default.MultiCard_Flash_File_Path, Properties.Settings.Default.UniBusCard_Flash_File_Path, Properties.Settings.Default.IntelliBox_Flash_File_Path };
                 if (Properties.Settings.Default.Selected_Device == "IPCard")
                 {
                     Properties.Settings.Default.IP_Card_Flash_File_Path = openFileDialog2.FileName;
@@ -119,10 +120,14 @@ namespace MimeNex
                     Properties.Settings.Default.IntelliBox_Flash_File_Path = openFileDialog2.FileName;
                     textBox_FlashFile.Text = Properties.Settings.Default.IntelliBox_Flash_File_Path;
                 }
-                // On failure the fields are cleared and the settings are not saved. The path was
-                // still assigned in memory above, so it remains there for the rest of the session.
+                // On failure the fields are cleared, the paths stored before the choice are put
+                // back and the settings are not saved.
                 if(Load_Flash_File() == false)
                 {
+                    Properties.Settings.Default.IP_Card_Flash_File_Path = Stier_Før[0];
+                    Properties.Settings.Default.MultiCard_Flash_File_Path = Stier_Før[1];
+                    Properties.Settings.Default.UniBusCard_Flash_File_Path = Stier_Før[2];
+                    Properties.Settings.Default.IntelliBox_Flash_File_Path = Stier_Før[3];
                     textBox_FlashFile.Text = "";
                     textBox_Programmer_Comments.Text = "";
                     textBox_Programmer_Destination.Text = "";
@@ -745,6 +750,9 @@ namespace MimeNex
             // together with the checksum read after the internal pages.
             textBox_Programmer_Messages.Text = Language.Translate_Text("FlashloaderIntelliBox", "Finnished programming chip with Success - Programmed") + DataScrambler.ScramblerData.number_of_pages.ToString() + " " + Language.Translate_Text("FlashloaderIntelliBox", "Pages in") + " "
                 + (DateTime.Now - start).TotalSeconds.ToString("##") + " " + Language.Translate_Text("FlashloaderIntelliBox", "Seconds Checksum:0x") + read2.ToString("X8");
+            // As on the IntelliBox path: an Escape during the pages does not stop this run, so it
+            // must not make button_Program_Click replace the success text with "aborted".
+            SerCom.Escape_Pressed = false;
             Application.DoEvents();
         }
 

@@ -142,7 +142,7 @@ namespace MimeNex
                 // Lifetime
                 //
                 textBox_Lifetime.Text = Language.Translate_Text("IntelliBoxStatusMonitor", "Total Run Time") + " = " + (sercom.IntelliBox_Data.lifetime_counter).ToString() + " " + Language.Translate_Text("IntelliBoxStatusMonitor", "Seconds") + "\r\n";
-                textBox_Lifetime.Text += Language.Translate_Text("IntelliBoxStatusMonitor", "Equivalent to") + ": " + sercom.ToYDHMS_String(sercom.IntelliBox_Data.lifetime_counter);
+                textBox_Lifetime.Text += Language.Translate_Text("IntelliBoxStatusMonitor", "Equivalent to") + ": " + sercom.SerCom_FogCannon.ToYDHMS_NoCor_String(sercom.IntelliBox_Data.lifetime_counter);
 
                 // RTC:
                 //

@@ -145,7 +145,7 @@ namespace MimeNex.Tests
         public void J21_The_Status_Monitor_Shows_The_IntelliBox_Info_And_Its_Polled_State()
         {
             Devices.Use(Devices.IntelliBox, "IntelliBox");
-            string info = null, state = null, supply = null, clock = null;
+            string info = null, state = null, supply = null, clock = null, lifetime = null;
             using (Dialogs())
             {
                 Open<Form_IntelliBox_Status_Monitor>(Menu("IntelliBox", "Status Monitor"),
@@ -155,6 +155,7 @@ namespace MimeNex.Tests
                         info = Text(f, "textBox_IntelliBox_Info");
                         supply = Text(f, "textBox_SupplyVoltage");
                         clock = Text(f, "textBox_RTC");
+                        lifetime = Text(f, "textBox_Lifetime");
                         return true;
                     });
                 Assert.Empty(dialogs.Seen);
@@ -165,6 +166,9 @@ namespace MimeNex.Tests
             Assert.Equal("27.30 Volt", supply);
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), clock.Substring(0, 10));
             Assert.DoesNotContain("Time setting lost", clock);
+            // The IntelliBox's own counter is split without the fog generators' clock correction.
+            TimeSpan split = TimeSpan.FromSeconds(uint.Parse(Regex.Match(lifetime, @"= (\d+) Seconds").Groups[1].Value));
+            Assert.EndsWith("Equivalent to: 0 Y, " + split.Days + " D, " + split.Hours + " H, " + split.Minutes + " M, " + split.Seconds + " S", lifetime);
         }
 
         // ---------------- J22 remote desktop ----------------
@@ -456,6 +460,52 @@ namespace MimeNex.Tests
             Assert.Equal("IPCard Bootloader V1.07 (stand-in)", bootloader);
             Assert.Matches(@"Success - Programmed ?2 Pages", messages);
             Assert.EndsWith("Checksum:0x" + Checksum(4), messages);
+        }
+
+        /// <summary>
+        /// Esc during the IP card's pages does not stop that run: it ends with its success text.
+        /// </summary>
+        [Fact]
+        public void Esc_During_The_Pages_Of_An_IP_Card_Run_Leaves_Its_Success_Text()
+        {
+            Devices.Use(Devices.FogCannon, "IPCard");
+            Properties.Settings.Default.IP_Card_Flash_File_Path = Pff("fw_ipcard.pff", true, "IPC 3.1", Enumerable.Range(0, 17).Select(p => (ushort)p).ToArray());
+            string messages = null;
+            using (Dialogs())
+            {
+                Open<Form_Flashloader_IntelliBox>(Menu("Flash Loader"),
+                    Run(f => Click(f, "button_Program"),
+                        f => Text(f, "textBox_Programmer_Messages").StartsWith("Programming internal page"),
+                        f => Ui.Raise(f, "OnKeyDown", new KeyEventArgs(Keys.Escape))),
+                    f => { messages = Text(f, "textBox_Programmer_Messages"); return true; });
+                Assert.Empty(dialogs.Seen);
+            }
+
+            Assert.Matches(@"Success - Programmed ?17 Pages", messages);
+        }
+
+        /// <summary>
+        /// A refused file (here a bad CRC) is not kept as the stored path, so Program asks for a file.
+        /// </summary>
+        [Fact]
+        public void A_Refused_Flash_File_Is_Not_Kept_So_Program_Asks_For_A_File()
+        {
+            Devices.Use(Devices.IntelliBox, "IntelliBox");
+            string bad = PffFile.Write(Path.Combine(dir, "fw_intellibox.pff"), false, "IB 4.3", new ushort[] { 3 }, badCrc: true);
+            string[] seen = null;
+            using (Dialogs())
+            {
+                Open<Form_Flashloader_IntelliBox>(Menu("Flash Loader"),
+                    f => f.Text == "Flashloader IntelliBox",
+                    f => { dialogs.Seen.Clear(); dialogs.FileToOpen = bad; return true; },
+                    Run(f => Click(f, "button_Select_Flash_File")),
+                    f => { dialogs.FileToOpen = null; return true; },
+                    Run(f => Click(f, "button_Program")),
+                    f => { seen = dialogs.Seen.ToArray(); return true; });
+            }
+
+            Assert.Equal("", Properties.Settings.Default.IntelliBox_Flash_File_Path);
+            Assert.Equal(new[] { "Open", "Selected Flash File corrupt or wrong format!", "Open", "Bad File Name!" }, seen.Take(4));
         }
 
         /// <summary>
