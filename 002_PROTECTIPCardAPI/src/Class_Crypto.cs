@@ -23,7 +23,7 @@ namespace PROTECT_IPCard_API
         public byte[] AES_Encrypt(byte[] input)
         {
             MemoryStream ms = new MemoryStream();
-            Aes aes = new AesManaged();
+            using Aes aes = new AesManaged();
 
             aes.KeySize = 128;
             aes.BlockSize = 128;
@@ -31,7 +31,7 @@ namespace PROTECT_IPCard_API
             aes.Key = this.AES_Key;
             aes.IV = this.AES_IV;
 
-            CryptoStream cs = new CryptoStream(ms, aes.CreateEncryptor(), CryptoStreamMode.Write);
+            using CryptoStream cs = new CryptoStream(ms, aes.CreateEncryptor(), CryptoStreamMode.Write);
             cs.Write(input, 0, input.Length);
             cs.Close();
             return ms.ToArray();
@@ -40,14 +40,14 @@ namespace PROTECT_IPCard_API
         public byte[] AES_Decrypt(byte[] input)
         {
             MemoryStream ms = new MemoryStream();
-            Aes aes = new AesManaged();
+            using Aes aes = new AesManaged();
 
             aes.KeySize = 128;
             aes.BlockSize = 128;
             aes.Padding = PaddingMode.None;
             aes.Key = this.AES_Key;
             aes.IV = this.AES_IV;
-            CryptoStream cs = new CryptoStream(ms, aes.CreateDecryptor(), CryptoStreamMode.Write);
+            using CryptoStream cs = new CryptoStream(ms, aes.CreateDecryptor(), CryptoStreamMode.Write);
             cs.Write(input, 0, input.Length);
             cs.Close();
             return ms.ToArray();
