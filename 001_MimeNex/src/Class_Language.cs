@@ -72,7 +72,7 @@ namespace MimeNex
                 {
                     sr1.WriteLine(Properties.Settings.Default.Selected_Language + " : [" + ProgramSection + "] : " + Text_To_Translate + "***** Exception Occured *****\r\n");
                 }
-                return ("");
+                return (Text_To_Translate);
             }
 
             if (Properties.Settings.Default.Language_Debug_Active && (!Line_Location_Found))

@@ -31,8 +31,8 @@ namespace MimeNex
         /// </summary>
         public const char TC_TYPE_K = 'K';
         /// <summary>
-        /// Expected result of the mains setting; any other value makes TC_08_Init close the unit
-        /// and fail.
+        /// Expected result of the mains and channel settings; any other value makes TC_08_Init
+        /// close the unit and fail.
         /// </summary>
         public const int PICO_OK = 1;
         /// <summary>
@@ -96,11 +96,17 @@ namespace MimeNex
             {
                 // The loop runs over all nine indices, including 0. For example, with only
                 // Channel_Enabled[1] true, index 1 gets 'K' and indices 0 and 2 to 8 get ' '.
+                short Svar;
                 if (Channel_Enabled[i] == true)
                 
-                    USBTC08Imports.Imports.TC08SetChannel(handle, i, TC_TYPE_K);            
+                    Svar = USBTC08Imports.Imports.TC08SetChannel(handle, i, TC_TYPE_K);            
                 else
-                    USBTC08Imports.Imports.TC08SetChannel(handle, i, ' ');    
+                    Svar = USBTC08Imports.Imports.TC08SetChannel(handle, i, ' ');    
+                if (Svar != PICO_OK)
+                {
+                    USBTC08Imports.Imports.TC08CloseUnit(handle);
+                    return false;
+                }
             }
           
           return true;

@@ -176,6 +176,11 @@ namespace MimeNex
                     MessageBox.Show(Language.Translate_Text("SercomFogCannon", "The selected Comport is not available or in use by another application.") + " " + "\r\n" + Language.Translate_Text("SercomFogCannon", "Please use menue <Connection> to select another ComPort."));
                 }
 
+                if (!PortWasOpen)
+                {
+                    AktivComport.Close(); // a port opened by this call is closed on failure as well
+                }
+
                 // FatalComError is only ever set here and in Send_100_Bytes. OpenComPort clears it
                 // again.
                 FatalComError = true;
@@ -215,6 +220,10 @@ namespace MimeNex
             catch
             {
                 MessageBox.Show(Language.Translate_Text("SercomFogCannon", "The selected Comport is not available or in use by another application.") + " " + "\r\n" + Language.Translate_Text("SercomFogCannon", "Please use menue [Connection] to select another ComPort."));
+                if (!PortWasOpen)
+                {
+                    AktivComport.Close();
+                }
                 FatalComError = true;
             }
         }
@@ -440,7 +449,7 @@ namespace MimeNex
                                 // The entry at the next lower index is the one written just before
                                 // the restart. At index 0 that is slot 299, because the ring
                                 // wraps.
-                                if (z > 0 && Log_Data[z - 1].EventTekst == "Complete Power Fail" || z == 0 && Log_Data[299].EventTekst == "Complete Power Fail") // Restart after complete power fail. Cannot be sure of time
+                                if (z > 0 && Log_Data[z - 1].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail") || z == 0 && Log_Data[299].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail")) // Restart after complete power fail. Cannot be sure of time
                                 {
                                     TidslinjeBrudt = true;
                                 }
@@ -486,7 +495,7 @@ namespace MimeNex
                             if (Log_Data[z].EventTekst == Language.Translate_Text("FogCannonEventLog", "Device Restart"))
                             {
                                 FullLogString = FullLogString + "\r\n- - - - -  " + Language.Translate_Text("FogCannonEventLog", "Timeline Broken") + " - - - - -\r\n\r\n";
-                                if (z > ÆldsteEventNr && Log_Data[z - 1].EventTekst == "Complete Power Fail" || z == 0 && Log_Data[299].EventTekst == "Complete Power Fail") // Restart after complete power off!
+                                if (z > ÆldsteEventNr && Log_Data[z - 1].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail") || z == 0 && Log_Data[299].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail")) // Restart after complete power off!
                                 {
                                     TidslinjeBrudt = true;
                                 }

@@ -175,6 +175,10 @@ namespace MimeNex
                 {
                     MessageBox.Show(Language.Translate_Text("SercomIntelliBox", "The selected Comport is not available or in use by another application.") + " \r\n" + Language.Translate_Text("SercomFogCannon", "Please use menue <Connection> to select another ComPort."));
                 }
+                if (!flag)
+                {
+                    this.AktivComport.Close();
+                }
                 this.FatalComError = true;
                 return false;
             }
@@ -679,7 +683,7 @@ namespace MimeNex
             væskestand = (short)this.system_status_data.Vaeskestand;
             // The battery load drop (in volts, after /100) sets a health text. Below 0.75 is
             // Super; below 1.0 is Very Good; below 1.85 is Good; below 1.9 is Not Good; below 2.0
-            // is Bad; above 2.0 is Dead.
+            // is Bad; 2.0 and above is Dead.
             if (this.Batteri_Belast_Drop < 0.75)
             {
                 this.BatteriSundhedsTilstand = Language.Translate_Text("SercomFogCannon", "Super");
@@ -700,9 +704,7 @@ namespace MimeNex
             {
                 this.BatteriSundhedsTilstand = Language.Translate_Text("SercomFogCannon", "Bad");
             }
-            // A drop of exactly 2.0 matches none of the branches above or this one, so the
-            // previous text stays.
-            if (this.Batteri_Belast_Drop > 2.0)
+            if (this.Batteri_Belast_Drop >= 2.0)
             {
                 this.BatteriSundhedsTilstand = Language.Translate_Text("SercomFogCannon", "Dead");
             }
@@ -1915,6 +1917,7 @@ namespace MimeNex
             {
                 if (!Client_Data.Client.Connected)
                 {
+                    this.Client_Data.Client.Close();
                     this.Client_Data.Client = new TcpClient();
                     this.Client_Data.Client.Connect(this.Client_Data.remoteEP);
                     while (!Client_Data.Client.Connected)

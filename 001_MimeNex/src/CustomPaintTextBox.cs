@@ -103,6 +103,7 @@ namespace MimeNex
                     p2.X = (int)(460 * currentDPI_ScaleFactor_X); p2.Y = (int)(220 * currentDPI_ScaleFactor_Y);
                     bufferGraphics.DrawLine(p, p1, p2);
                 }
+                p.Dispose();
 
                 Lines_To_Draw_old = Lines_To_Draw;
             }

@@ -160,9 +160,10 @@ namespace MimeNex
                 timer_Update_Active = true;
                 // Handshake with the status timer: the flag is set here and cleared only at the
                 // end of a tick, so this loop pumps messages until one full poll has finished. The
-                // poll and the blocking command then never interleave on the link. If the timer is
-                // not running, the flag is never cleared and this loop never exits.
-                while (timer_Update_Active == true) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+                // poll and the blocking command then never interleave on the link. Closing the form
+                // stops the timer, which ends the wait and sends nothing.
+                while (timer_Update_Active == true && timer1_Hent_Status.Enabled) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+                if (!timer1_Hent_Status.Enabled) return;
                 // The timer is stopped only after the running poll is done, and the pause gives
                 // the link a short gap before the command is sent.
                 timer1_Hent_Status.Enabled = false; System.Threading.Thread.Sleep(200);
@@ -197,7 +198,8 @@ namespace MimeNex
             // Blocking is sent without a confirmation box, with the same wait, pause and restart
             // sequence as un-blocking.
             timer_Update_Active = true;
-            while (timer_Update_Active == true) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+            while (timer_Update_Active == true && timer1_Hent_Status.Enabled) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+            if (!timer1_Hent_Status.Enabled) return;
             timer1_Hent_Status.Enabled = false; System.Threading.Thread.Sleep(200);
 
             if (Properties.Settings.Default.Selected_Device == "IPCard" && Properties.Settings.Default.DefaultComport == "LAN")

@@ -454,9 +454,7 @@ namespace MimeNex
         /// </summary>
         void Save_data_To_File()
         {
-            // Append mode keeps the header and earlier rows. Only the start handler opens the file
-            // with overwrite.
-            StreamWriter sw = new StreamWriter(saveFileDialog1.FileName, true);
+            StreamWriter sw = null;
             // The counter is advanced before the row is built, so the first row is numbered 1.
             // Because of this order, a failed write still increases the count.
             Nbr_Samples_Recorded++;
@@ -464,6 +462,10 @@ namespace MimeNex
 
             try
             {
+                // Append mode keeps the header and earlier rows. Only the start handler opens the
+                // file with overwrite. A file that cannot be opened ends the logging as a failed
+                // write does.
+                sw = new StreamWriter(saveFileDialog1.FileName, true);
                 string Pico_String;
                 // Thermocouple values are left out while the worker thread reports lost contact,
                 // so stale readings are not recorded as new ones.
@@ -516,18 +518,20 @@ namespace MimeNex
                 {
                     // Empty fields keep the thermocouple values in the columns after the device
                     // columns, so the file stays readable by column.
-                    sw.WriteLine(Nbr_Samples_Recorded.ToString() + ";" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + ";;;;;;;;;" + Pico_String);
+                    sw.WriteLine(Nbr_Samples_Recorded.ToString() + ";" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + ";;;;;;;;;;" + Pico_String);
                 }
                 sw.Close();
             }
-            catch (Exception)
+            catch (Exception exc)
             {
                 // On any write error, logging stops. timer1 then shows the button as "Start" on
                 // its next tick.
                 Save_Data_Timer.Enabled = false;
                 DataLogging_Running = false;
                 // The file is closed here as well, so it is not left locked after a failed write.
-                sw.Close();
+                sw?.Close();
+                // This may run on the timer's thread, so the reason is shown from the form's own.
+                BeginInvoke(new Action(() => MessageBox.Show(exc.Message)));
             }
         }
 

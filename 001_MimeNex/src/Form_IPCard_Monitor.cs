@@ -316,6 +316,7 @@ namespace MimeNex
             if (!SerCom.OpenComPort(Properties.Settings.Default.DefaultComport))
             {
                 Close();
+                return;
             }
 
             Thread_Opdater.Start();

@@ -25,16 +25,16 @@ namespace MimeNex
 
         private void Form_IntelliBox_Lokations_ID_Shown(object sender, EventArgs e)
         {
+            textBox_Location_ID.Text = InputString;
             this.Text = Language.Translate_Text("LocationInputBox", "Set IntelliBox Location");
         }
 
         /// <summary>
-        /// Activated fires again every time the form regains focus, so each time it reloads
-        /// InputString, which drops any unsaved edits, and clears both flags.
+        /// Activated fires again every time the form regains focus, so the text is loaded once, at
+        /// Shown, and the user's edits stay; this only clears both flags.
         /// </summary>
         private void Form_IntelliBox_Lokations_ID_Activated(object sender, EventArgs e)
         {
-            textBox_Location_ID.Text = InputString;
             Escape_Pressed = false;
             Enter_Pressed = false;
         }
@@ -54,8 +54,8 @@ namespace MimeNex
 
             if (KeyCode == (int)Keys.Enter)
             {
-                // 42 is the longest location label allowed. A longer entry keeps the form open but
-                // clears InputString, so the next Activated empties the box.
+                // 42 is the longest location label allowed. A longer entry keeps the form open,
+                // with the text in the box to be shortened, and clears InputString.
                 if (textBox_Location_ID.Text.Length > 42)
                 {
                     MessageBox.Show(Language.Translate_Text("LocationInputBox", "IntelliBox Location cannot be longer than 42 characters"));

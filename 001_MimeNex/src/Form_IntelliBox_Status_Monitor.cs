@@ -182,7 +182,7 @@ namespace MimeNex
             }
             else
             {
-                if((DateTime.Now - Last_Updated).Seconds > 5) // no response for more than 5 seconds
+                if((DateTime.Now - Last_Updated).TotalSeconds > 5) // no response for more than 5 seconds
                 {
                     MessageBox.Show(Language.Translate_Text("IntelliBoxRemoteDesktop", "Connection to IntelliBox Lost!"));
                     // Close again...

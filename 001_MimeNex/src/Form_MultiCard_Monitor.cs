@@ -19,11 +19,11 @@ namespace MimeNex
 		public Class_SetupDataHandler SetupDataHandler;
 		public Class_Language Language;
 		/// <summary>
-		/// TrådRun is the stop request from the UI thread; TrådRunning is set by the thread itself,
-		/// so closing can tell when it has left its loop.
+		/// TrådRun is the stop request from the UI thread; TrådRunning is set as the thread starts
+		/// and cleared by the thread itself, so closing can tell when it has left its loop.
 		/// </summary>
-		private bool TrådRun = false;
-		private bool TrådRunning = false;
+		private volatile bool TrådRun = false;
+		private volatile bool TrådRunning = false;
 		private bool FørsteOpdateringKlar = false;
 
 		public Form_MultiCard_Monitor(Class_SerCom_IntelliBox_IPCard Cl_SerCom, Class_SetupDataHandler SD)
@@ -45,8 +45,10 @@ namespace MimeNex
 			if (SerCom.OpenComPort(Properties.Settings.Default.DefaultComport) == false)
 			{
 				Close();
+				return;
 			}
 
+			TrådRunning = true;
 			Thread_Opdater.Start();
 			timer_UpdateValues.Enabled = true;
 		}

@@ -138,6 +138,7 @@ namespace MimeNex
             else if (SerCom.OpenComPort(Properties.Settings.Default.DefaultComport) == false)
             {
                 Close();
+                return;
             }
 
             // The 30 s loss timeout counts from here, so a unit that never answers is dropped 30 s
@@ -504,8 +505,8 @@ namespace MimeNex
                     old_display_lines = SerCom.Remote_Desktop_Data.Display_Lines;
                 }
 
-                textBox_updateInterval.Text = Update_Interval.Milliseconds.ToString();
-                textBox_ResponseTime.Text = Response_Tid.Milliseconds.ToString();
+                textBox_updateInterval.Text = Update_Interval.TotalMilliseconds.ToString("0");
+                textBox_ResponseTime.Text = Response_Tid.TotalMilliseconds.ToString("0");
                 textBox_LostTelegrams.Text = Lost_Telegrams.ToString() + " : " + Telegrams_Total.ToString();
 
                 Data_Opdateret = false;
@@ -583,7 +584,7 @@ namespace MimeNex
                         // time. For example, 230 ms since the last success with a 40 ms response
                         // gives 190 ms. The subtraction is skipped when the response reaches
                         // Sample_Tid.
-                        if (Response_Tid.Milliseconds < Sample_Tid)
+                        if (Response_Tid.TotalMilliseconds < Sample_Tid)
                         {
                             Update_Interval -= Response_Tid;
                         }
@@ -607,7 +608,7 @@ namespace MimeNex
                         Response_Tid = DateTime.Now - Tid_Request;
                         Update_Interval = DateTime.Now - Da;
 
-                        if (Response_Tid.Milliseconds < Sample_Tid)
+                        if (Response_Tid.TotalMilliseconds < Sample_Tid)
                         {
                             Update_Interval -= Response_Tid;
                         }

@@ -46,15 +46,14 @@ namespace MimeNex
         }
 
         /// <summary>
-        /// A cancelled dialog leaves FileName empty, so nothing is written. Any exception from the
-        /// dialog, the write or the attribute change is swallowed, so the user gets no message on
-        /// failure.
+        /// A cancelled dialog writes nothing. An exception from the dialog, the write or the
+        /// attribute change is shown to the user.
         /// </summary>
         private void button_SaveReport_Click(object sender, EventArgs e)
         {
             try
             {
-                saveFileDialog1.ShowDialog();
+                if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
                 if (saveFileDialog1.FileName != "")
                 {
                     // Saves the exact text shown, checksum line included. Any change between
@@ -62,12 +61,13 @@ namespace MimeNex
                     // it.
                     File.WriteAllText(saveFileDialog1.FileName, textBox_ReportText.Text);
                     // The file is made read-only right after writing. A later save to the same
-                    // path goes through the same try block.
+                    // path fails, and the catch below shows why.
                     File.SetAttributes(saveFileDialog1.FileName, FileAttributes.ReadOnly);
                 }
             }
-            catch
+            catch (Exception exc)
             {
+                MessageBox.Show(exc.Message);
             }
         }
 

@@ -23,7 +23,7 @@ namespace MimeNex
         public int ProgressValue;
             /// <summary>
             /// This timer is enabled in Form_Report_Load, but its Elapsed handler has an empty
-            /// body.
+            /// body. Closing the form releases it.
             /// </summary>
             private System.Timers.Timer Update_Timer = new System.Timers.Timer(100);
 
@@ -50,24 +50,26 @@ namespace MimeNex
 
         /// <summary>
         /// Writes the report exactly as shown and then marks the file read-only. If the chosen file
-        /// already exists read-only, WriteAllText throws and the empty catch swallows it, so the
-        /// user gets no message.
+        /// already exists read-only, WriteAllText throws and the user is told why.
         /// </summary>
         private void button_SaveReport_Click(object sender, EventArgs e)
         {
             try
             {
-                saveFileDialog1.ShowDialog();
+                // A cancelled dialog writes nothing, even when an earlier save left its name in
+                // FileName.
+                if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
 
-                // A cancelled dialog leaves FileName as it was: empty on first use, or the
-                // previous name on later uses.
                 if (saveFileDialog1.FileName != "")
                 {
                     File.WriteAllText(saveFileDialog1.FileName, textBox_ReportText.Text);
                     File.SetAttributes(saveFileDialog1.FileName, FileAttributes.ReadOnly);
                 }
             }
-            catch { }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.Message);
+            }
         }
 
         /// <summary>
@@ -230,7 +232,7 @@ namespace MimeNex
                 {
                     if (SerCom_IntelliBox.Send_Rf_Unit_Channel_Data_Request(Properties.Settings.Default.DefaultComport)) break;
                 }
-                for (; i < 4 && SerCom_IntelliBox.IntelliBox_Data.RF_Unit_Present; i++)
+                for (i = 0; i < 4 && SerCom_IntelliBox.IntelliBox_Data.RF_Unit_Present; i++)
                 {
                     if (SerCom_IntelliBox.Send_Rf_Unit_Info_Request(Properties.Settings.Default.DefaultComport)) break;
                 }
@@ -242,7 +244,8 @@ namespace MimeNex
 
             // On the IntelliBox path, item becomes the index of the static unit entry whose serial
             // number matches the connected circuit board. The alias and the RF network address are
-            // then taken from that entry.
+            // then taken from that entry; with no match item ends at 32, and the report has no
+            // alias and no RF info for the unit.
             int item = 0;
             if (Properties.Settings.Default.Selected_Device == "IntelliBox")
             {
@@ -283,7 +286,7 @@ namespace MimeNex
             textBox_ReportText.Text += Language.Translate_Text("ReportFogCannonDirect", "Device:") + " " + SerCom_IntelliBox.VersionStreng + "\r\n";
             if(Properties.Settings.Default.Selected_Device == "IntelliBox")
             {
-                textBox_ReportText.Text += Language.Translate_Text("ReportFogCannonIntelliBox", "Fog Cannon Alias: ") + " " + SerCom_IntelliBox.statiske_enheds_data[item].alias_text + "\r\n\r\n";
+                textBox_ReportText.Text += Language.Translate_Text("ReportFogCannonIntelliBox", "Fog Cannon Alias: ") + " " + (item < 32 ? SerCom_IntelliBox.statiske_enheds_data[item].alias_text : "") + "\r\n\r\n";
             }
             else
             {
@@ -309,16 +312,16 @@ namespace MimeNex
                 }
 
                 // Finds the slave status slot with the same network address as this unit, out of
-                // 16 slots.
+                // 16 slots. i ends at 16 when no slot has it.
                 for (i = 0; i < 16; i++)
                 {
-                    if (SerCom_IntelliBox.statiske_enheds_data[item].network_adress == SerCom_IntelliBox.slavestatus[i].network_adress)
+                    if (item < 32 && SerCom_IntelliBox.statiske_enheds_data[item].network_adress == SerCom_IntelliBox.slavestatus[i].network_adress)
                         break;
                 }
 
                 // A raw RSSI of 0 is treated as "no measurement". Both directions must be nonzero
                 // before any dBm value is shown.
-                if (SerCom_IntelliBox.slavestatus[i].slave_RSSI_at_master_net != 0 && SerCom_IntelliBox.slavestatus[i].master_RSSI_at_slave_net != 0)
+                if (i < 16 && SerCom_IntelliBox.slavestatus[i].slave_RSSI_at_master_net != 0 && SerCom_IntelliBox.slavestatus[i].master_RSSI_at_slave_net != 0)
                 {
                     // Raw RSSI is in half-dB steps offset by 120. For example, a raw value of 100
                     // becomes 100 * 0.5 - 120 = -70 dBm, and 40 becomes -100 dBm.
@@ -619,7 +622,7 @@ namespace MimeNex
                         SerCom_IntelliBox.FullLogString += "\r\n- - - - -  " + Language.Translate_Text("FogCannonEventLog", "Timeline Broken") + " - - - - -\r\n\r\n";
                         // The entry just before a restart in the ring is at n - 1. For slot 0,
                         // that entry wraps around to slot 299.
-                        if ((n > 0 && SerCom_IntelliBox.Log_Data[n - 1].EventTekst == "Complete Power Fail") || (n == 0 && SerCom_IntelliBox.Log_Data[299].EventTekst == "Complete Power Fail"))
+                        if ((n > 0 && SerCom_IntelliBox.Log_Data[n - 1].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail")) || (n == 0 && SerCom_IntelliBox.Log_Data[299].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail")))
                         {
                             broken_time_line_powerfail = true;
                         }
@@ -658,7 +661,7 @@ namespace MimeNex
                     if (SerCom_IntelliBox.Log_Data[n].EventTekst == Language.Translate_Text("FogCannonEventLog", "Device Restart"))
                     {
                         SerCom_IntelliBox.FullLogString += "\r\n- - - - -  " + Language.Translate_Text("FogCannonEventLog", "Timeline Broken") + " - - - - -\r\n\r\n";
-                        if ((n > most_recent_position && SerCom_IntelliBox.Log_Data[n - 1].EventTekst == "Complete Power Fail") || (n == 0 && SerCom_IntelliBox.Log_Data[299].EventTekst == "Complete Power Fail"))
+                        if ((n > most_recent_position && SerCom_IntelliBox.Log_Data[n - 1].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail")) || (n == 0 && SerCom_IntelliBox.Log_Data[299].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail")))
                         {
                             broken_time_line_powerfail = true;
                         }
@@ -682,7 +685,7 @@ namespace MimeNex
         /// </summary>
         private void Form_Report_Load(object sender, EventArgs e)
         {
-            if (!SerCom_IntelliBox.OpenComPort(Properties.Settings.Default.DefaultComport)) Close();
+            if (!SerCom_IntelliBox.OpenComPort(Properties.Settings.Default.DefaultComport)) { Close(); return; }
                         Update_Timer.Elapsed += new ElapsedEventHandler(Update_Timer_Elapsed);
             Update_Timer.Enabled = true;
 
@@ -699,6 +702,7 @@ namespace MimeNex
         /// </summary>
         private void Form_Report_FormClosing(object sender, FormClosingEventArgs e)
         {
+            Update_Timer.Dispose();
             SerCom_IntelliBox.CloseComport();
         }
 

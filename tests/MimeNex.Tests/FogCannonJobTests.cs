@@ -159,6 +159,32 @@ namespace MimeNex.Tests
             Assert.DoesNotContain("CheckSum:", shown);
         }
 
+        /// <summary>A language whose text file is missing shows the English texts, not blank ones.</summary>
+        [Fact]
+        public void A_Language_Without_Its_Text_File_Shows_The_English_Texts()
+        {
+            Devices.Use(Devices.FogCannon, "FogCannon");
+            Properties.Settings.Default.Selected_Language = "Dansk";
+            string shown = null;
+            try
+            {
+                using (var dialogs = new ModalDialogs())
+                {
+                    dialogs.Handle = screen.For<Form_Report>(report => shown = ScreenScript.Find<TextBox>(report, "textBox_ReportText").Text);
+                    Ui.Click(main, "Fog Cannon", "System Report");
+                    screen.Check();
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.Selected_Language = "";
+                File.Delete(Path.Combine(Application.StartupPath, "Language Debug.txt"));
+            }
+
+            Assert.StartsWith("System Report for Fog generator.\r\n", shown);
+            Assert.Contains("Circuitboard Serial Number: 0000100234\r\n", shown);
+        }
+
         private static void Use_Thermocouple_Logger(string file)
         {
             Properties.Settings.Default.Pico_Logging_Enabled = true;
@@ -263,6 +289,80 @@ namespace MimeNex.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// J7: while the fog cannon does not answer, a row has empty device fields and the
+        /// thermocouple value stays under its name.
+        /// </summary>
+        [Fact]
+        public void J7_While_The_Fog_Cannon_Does_Not_Answer_The_Thermocouple_Stays_Under_Its_Name()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mimenex-log-" + Guid.NewGuid().ToString("N") + ".csv");
+            Use_Thermocouple_Logger(file);
+            try
+            {
+                using (var silent = new PtyPair())
+                using (var dialogs = new ModalDialogs())
+                {
+                    Devices.Use(silent.Program, "FogCannon");
+                    dialogs.Handle = screen.For<Form_Data_Logging>(logging =>
+                    {
+                        TextBox t1 = ScreenScript.Find<TextBox>(logging, "textBox_T1");
+                        ModalDialogs.Pump(5000, () => t1.Text == 21f.ToString("0.0") + "˚C");
+                        Button startStop = ScreenScript.Find<Button>(logging, "button_Start_Stop_Logging");
+                        startStop.PerformClick();
+                        ModalDialogs.Pump(500);
+                        startStop.PerformClick();
+                    });
+                    Ui.Click(main, "Fog Cannon", "Data Logging");
+                    screen.Check();
+                }
+
+                string[] lines = Lines(file);
+                Assert.EndsWith(";AvgHeatingPower;Inlet", lines[0]);
+                Assert.True(lines.Length >= 2);
+                foreach (string row in lines.Skip(1))
+                {
+                    string[] f = row.Split(';');
+                    Assert.Equal(13, f.Length);
+                    Assert.All(f.Skip(2).Take(10), field => Assert.Equal("", field));
+                    Assert.Equal(21f.ToString("0.0"), f[12]);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>J7: a data file that can no longer be written stops the recording and says why.</summary>
+        [Fact]
+        public void J7_A_Data_File_That_Can_No_Longer_Be_Written_Stops_The_Recording_And_Says_Why()
+        {
+            Devices.Use(Devices.FogCannon, "FogCannon");
+            string folder = Path.Combine(Path.GetTempPath(), "mimenex-log-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Use_Thermocouple_Logger(Path.Combine(folder, "log.csv"));
+            string shown = null;
+            using (var dialogs = new ModalDialogs())
+            {
+                Func<Form, bool> script = screen.For<Form_Data_Logging>(logging =>
+                {
+                    Button startStop = ScreenScript.Find<Button>(logging, "button_Start_Stop_Logging");
+                    startStop.PerformClick();
+                    ModalDialogs.Pump(300);
+                    Directory.Delete(folder, true);
+                    ModalDialogs.Pump(3000, () => startStop.Text == "Start" && dialogs.Seen.Count > 0);
+                    shown = startStop.Text;
+                });
+                dialogs.Handle = form => ScreenScript.PressOk(form, "Datarecording is running!") || script(form);
+                Ui.Click(main, "Fog Cannon", "Data Logging");
+                screen.Check();
+                Assert.Contains(folder, Assert.Single(dialogs.Seen));
+            }
+
+            Assert.Equal("Start", shown);
         }
 
         /// <summary>J7: a log interval that is not a number is refused and writes no file.</summary>

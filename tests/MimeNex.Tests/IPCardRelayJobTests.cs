@@ -339,6 +339,45 @@ namespace MimeNex.Tests
             Assert.Equal(Color.Red, blocked);
         }
 
+        /// <summary>
+        /// Closing the screen while Block waits for the running status poll ends the wait: the
+        /// screen closes and nothing is sent.
+        /// </summary>
+        [Fact]
+        public void Closing_Blocking_Mode_While_Block_Waits_Closes_It_Without_Blocking()
+        {
+            Devices.Use(Port, "IPCard");
+            Assert.True(main.SerCom_FogCannon.Send_Set_BlokingMode_IP_Card(Port, 0));
+            bool closed = false;
+            try
+            {
+                using (var dialogs = new ModalDialogs())
+                {
+                    dialogs.Handle = screen.For<Form_BlockingMode>(form =>
+                    {
+                        Button status = Find<Button>(form, "button_Status");
+                        ModalDialogs.Pump(3000, () => status.Text == "UN-BLOCKED");
+                        // The status poll has just run; the next is 500 ms away.
+                        var user = new Timer { Interval = 50 };
+                        user.Tick += (s, e) => { user.Stop(); form.Close(); };
+                        user.Start();
+                        Click(form, "button_Block");
+                        closed = !form.Visible;
+                    });
+                    Ui.Click(main, "Fog Cannon", "Blocking Mode");
+                    screen.Check();
+                }
+                Assert.True(main.SerCom_FogCannon.Hent_Status(Port));
+            }
+            finally
+            {
+                main.SerCom_FogCannon.Send_Set_BlokingMode_IP_Card(Port, 0);
+            }
+
+            Assert.True(closed);
+            Assert.False(main.SerCom_FogCannon.Status_Data.REM_BLOCKED);
+        }
+
         /// <summary>With another device selected the screen shows "Unknown" and Block sends nothing.</summary>
         [Fact]
         public void Blocking_Mode_Acts_Only_With_The_IP_Card_Selected()

@@ -77,6 +77,29 @@ namespace MimeNex.Tests
         }
 
         /// <summary>
+        /// A unit that is not in the unit list read before (its board was changed since) still
+        /// gets its report, with no alias and no RF info.
+        /// </summary>
+        [Fact]
+        public void The_Report_Of_A_Unit_Missing_From_The_Unit_List_Has_No_Alias_And_No_RF_Info()
+        {
+            Devices.Use(Devices.IntelliBox, "IntelliBox");
+            string report = null;
+            using (Dialogs())
+            {
+                main.Hent_Enheder();
+                Array.Clear(main.SerCom_IntelliBox.statiske_enheds_data, 0, main.SerCom_IntelliBox.statiske_enheds_data.Length);
+                Open<Form_Report_IntelliBox>(Menu("IntelliBox", "Units", Unit(1), "Report"),
+                    f => (report = Report(f)).Contains("CheckSum:"));
+                Assert.Empty(dialogs.Seen);
+            }
+
+            Assert.Contains("Circuitboard Serial Number: 0000100234", report);
+            Assert.Contains("Fog Cannon Alias:  \r\n", report);
+            Assert.Contains("No RF info available for communication with this unit.", report);
+        }
+
+        /// <summary>
         /// With any device other than "IntelliBox" the report asks the IP card over LAN: its own
         /// software, serial and location, no RF section, and the replies read one byte earlier
         /// (the dip-switch log of fog generator 1 starts with dips 2 and 3 on, 500000 s before
@@ -258,16 +281,47 @@ namespace MimeNex.Tests
         {
             Devices.Use(Devices.IntelliBox, "IntelliBox");
             bool open = false;
+            string kept = null;
             using (Dialogs())
             {
                 Open<Form_InputBox_IntelliBox_Lokations_ID>(Menu("IntelliBox", "Location Text..."),
                     f => { Box(f, "textBox_Location_ID").Text = new string('x', 43); return true; },
                     Run(f => Ui.Raise(f, "OnKeyDown", new KeyEventArgs(Keys.Enter))),
-                    f => { open = f.Visible; Ui.Raise(f, "OnKeyDown", new KeyEventArgs(Keys.Escape)); return true; });
+                    Activated,
+                    f => { kept = Text(f, "textBox_Location_ID"); open = f.Visible; Ui.Raise(f, "OnKeyDown", new KeyEventArgs(Keys.Escape)); return true; });
                 Assert.Equal(new[] { "IntelliBox Location cannot be longer than 42 characters" }, dialogs.Seen);
             }
 
             Assert.True(open);
+            // The box, active again after the message, keeps the text to be shortened.
+            Assert.Equal(new string('x', 43), kept);
+        }
+
+        // ---------------- J22, J27: a port that does not open ----------------
+
+        /// <summary>
+        /// A screen whose serial port does not open says so and closes, and nothing of it keeps
+        /// running: no poll thread, no update timer.
+        /// </summary>
+        [Theory]
+        [InlineData("MultiCard Monitor", "timer_UpdateValues")]
+        [InlineData("Remote Desktop", "timer_Opdater")]
+        public void A_Screen_Whose_Port_Does_Not_Open_Closes_With_Nothing_Left_Running(string screen, string updateTimer)
+        {
+            Devices.Use(Path.Combine(dir, "no-such-port"), "MultiCard");
+            Form shown = null;
+            using (Dialogs())
+            {
+                dialogs.Handle = f => (f is Form_MultiCard_Monitor || f is Form_Remote_Desktop) && (shown = f) != null;
+                Ui.Click(main, "IntelliBox", screen);
+                ModalDialogs.Pump(700);
+                Assert.StartsWith("The selected Comport is not available", Assert.Single(dialogs.Seen));
+            }
+
+            Assert.False(shown.Visible);
+            System.Threading.Thread poll = (System.Threading.Thread)Field(shown, "Thread_Opdater");
+            Assert.Equal(System.Threading.ThreadState.Unstarted, poll.ThreadState);
+            Assert.False(((System.Windows.Forms.Timer)Field(shown, updateTimer)).Enabled);
         }
 
         // ---------------- J24 alias text ----------------
@@ -655,8 +709,8 @@ namespace MimeNex.Tests
         }
 
         /// <summary>
-        /// The step a window manager does when a dialog comes up: activate it. Xvfb has none, and
-        /// the location box fills itself in its Activated event.
+        /// The step a window manager does when a dialog comes up or gets the focus back: activate
+        /// it. Xvfb has none.
         /// </summary>
         private static bool Activated(Form f)
         {
