@@ -140,12 +140,12 @@ namespace MimeNex
                 try
                 {
 
-                    FileStream Output_File_stream = new FileStream("Endpoint_Data.xml", FileMode.Open, FileAccess.Read);
+                    FileStream Input_File_stream = new FileStream("Endpoint_Data.xml", FileMode.Open, FileAccess.Read);
 
                     try
                     {
                         ICryptoTransform decryptor = aes.CreateDecryptor();
-                        CryptoStream cryptoStream = new CryptoStream(Output_File_stream, decryptor, CryptoStreamMode.Read);
+                        CryptoStream cryptoStream = new CryptoStream(Input_File_stream, decryptor, CryptoStreamMode.Read);
 
                         StreamWriter textWriter = new StreamWriter(Memory_file);
                         textWriter.Write(new StreamReader(cryptoStream).ReadToEnd());
@@ -163,11 +163,11 @@ namespace MimeNex
                     }
                     catch (System.Exception)
                     {
-                        Output_File_stream.Close();
+                        Input_File_stream.Close();
                         return (false);
                     }
 
-                    Output_File_stream.Close();
+                    Input_File_stream.Close();
                 }
                 catch
                 {

@@ -84,7 +84,7 @@ namespace MimeNex
             this.textBox_Password.Size = new System.Drawing.Size(85, 20);
             this.textBox_Password.TabIndex = 6;
             this.textBox_Password.Click += new System.EventHandler(this.textBox_Password_Click);
-            this.textBox_Password.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.textBox_Password.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_Password_KeyPress);
             // 
             // Form_Endpoint_Edit
             // 
@@ -106,7 +106,7 @@ namespace MimeNex
             this.Name = "Form_Endpoint_Edit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Edit Endpoint";
-            this.Shown += new System.EventHandler(this.Form_Endpoint_OnTheFly_Shown);
+            this.Shown += new System.EventHandler(this.Form_Endpoint_Edit_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -37,7 +37,7 @@ namespace MimeNex
             textBox_Endpoint.Text = Endpoint_Data_Handler.Endpoint_Data.Endpoint_List[Endpoint_Index].Endpoint;
         }
 
-        private void Form_Endpoint_OnTheFly_Shown(object sender, EventArgs e)
+        private void Form_Endpoint_Edit_Shown(object sender, EventArgs e)
         {
             Opsæt_FormText();
         }
@@ -100,7 +100,7 @@ namespace MimeNex
             Close();                                                                        // Lukker formen
         }
 
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox_Password_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((e.KeyChar == 8) && (Entered_Password.Length > 0))
             {
