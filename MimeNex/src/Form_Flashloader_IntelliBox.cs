@@ -329,19 +329,19 @@ namespace MimeNex
             while (true)
             {
                 Byte temp = SerCom.Send_Login_Request(Properties.Settings.Default.DefaultComport);
-                // 100 means logged in. 101 opens the password dialog and then tries again. 102
-                // means the unit is blocked and ends the run at once.
-                if (temp == 100)
+                // OK means logged in. NOT_OK opens the password dialog and then tries again.
+                // LOGIN_BLOCK means the unit is blocked and ends the run at once.
+                if (temp == Class_SerCom_IntelliBox_IPCard.OK)
                 {
                     break;
                 }
-                if (temp == 101)
+                if (temp == Class_SerCom_IntelliBox_IPCard.NOT_OK)
                 {
                     // wrong password
                     textBox_Programmer_Messages.Text = Language.Translate_Text("FlashloaderIntelliBox", "Wrong password! Enter correct password before atempting flashload again.");
                     SerCom.Frm_Password.ShowDialog();
                 }
-                if (temp == 102)
+                if (temp == Class_SerCom_IntelliBox_IPCard.LOGIN_BLOCK)
                 {
                     //Blocked by timeout
                     MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "System blocked due of to many bad logon attempts!" + "\r\n"
@@ -369,13 +369,13 @@ namespace MimeNex
             // switch to flashloader
             while (true)
             {
-                // A ping reply of 104 sends the flashloader-mode request, and 103 leaves the loop.
-                // Any other reply only counts and waits 1000 ms.
-                if ((read = SerCom.Send_PING(Properties.Settings.Default.DefaultComport)) == 104)
+                // A ping reply of APPLICATION_MODE sends the flashloader-mode request, and
+                // BOOTLOADER_MODE leaves the loop. Any other reply only counts and waits 1000 ms.
+                if ((read = SerCom.Send_PING(Properties.Settings.Default.DefaultComport)) == Class_SerCom_IntelliBox_IPCard.APPLICATION_MODE)
                 {
                     SerCom.Send_Flashloder_Mode_Request(Properties.Settings.Default.DefaultComport);
                 }
-                else if (read == 103)
+                else if (read == Class_SerCom_IntelliBox_IPCard.BOOTLOADER_MODE)
                     break;
                 // trynumber is not reset after the login loop, so the attempts already counted
                 // there reduce the number of pings allowed here.
@@ -400,17 +400,17 @@ namespace MimeNex
             while (true)
             {
                 Byte temp = SerCom.Send_Login_Request(Properties.Settings.Default.DefaultComport);
-                if (temp == 100)
+                if (temp == Class_SerCom_IntelliBox_IPCard.OK)
                 {
                     break;
                 }
-                if (temp == 101)
+                if (temp == Class_SerCom_IntelliBox_IPCard.NOT_OK)
                 {
                     // wrong password
                     textBox_Programmer_Messages.Text = Language.Translate_Text("FlashloaderIntelliBox", "Wrong password! Enter correct password before atempting flashload again.");
                     SerCom.Frm_Password.ShowDialog();
                 }
-                if (temp == 102)
+                if (temp == Class_SerCom_IntelliBox_IPCard.LOGIN_BLOCK)
                 {
                     //Blocked by timeout
                     MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "System blocked due of to many bad logon attempts!" + "\r\n"
@@ -591,11 +591,11 @@ namespace MimeNex
             // switch to flashloader
             while (true)
             {
-                if ((read = SerCom_FogCannon.Send_PING_IP_Card(Properties.Settings.Default.DefaultComport)) == 104)
+                if ((read = SerCom_FogCannon.Send_PING_IP_Card(Properties.Settings.Default.DefaultComport)) == Class_SerCom_FogCannon.APPLICATION_MODE)
                 {
                     SerCom_FogCannon.Send_Flashloder_Mode_Request_IP_Card(Properties.Settings.Default.DefaultComport);
                 }
-                else if (read == 103)
+                else if (read == Class_SerCom_FogCannon.BOOTLOADER_MODE)
                 {
                     break;
                 }
@@ -704,7 +704,7 @@ namespace MimeNex
             // at 11.
             while (trynumber++ < 10)
             {
-                if ((read = SerCom_FogCannon.Send_PING_IP_Card(Properties.Settings.Default.DefaultComport)) == 104)
+                if ((read = SerCom_FogCannon.Send_PING_IP_Card(Properties.Settings.Default.DefaultComport)) == Class_SerCom_FogCannon.APPLICATION_MODE)
                 {
                     break;
                 }
@@ -836,17 +836,17 @@ namespace MimeNex
             while (true)
             {
                 Byte temp = SerCom.Send_Login_Request(Properties.Settings.Default.DefaultComport);
-                if (temp == 100)
+                if (temp == Class_SerCom_IntelliBox_IPCard.OK)
                 {
                     break;
                 }
-                if (temp == 101)
+                if (temp == Class_SerCom_IntelliBox_IPCard.NOT_OK)
                 {
                     // wrong password
                     textBox_Programmer_Messages.Text = Language.Translate_Text("FlashloaderIntelliBox", "Wrong password! Enter correct password before atempting flashload again.");
                     SerCom.Frm_Password.ShowDialog();
                 }
-                if (temp == 102)
+                if (temp == Class_SerCom_IntelliBox_IPCard.LOGIN_BLOCK)
                 {
                     //Blocked by timeout
                     MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "System blocked due of to many bad logon attempts!" + "\r\n" 
@@ -887,11 +887,11 @@ namespace MimeNex
             // switch to flashloader
             while (true)
             {
-                if ((read = SerCom.Send_PING(Properties.Settings.Default.DefaultComport)) == 104)
+                if ((read = SerCom.Send_PING(Properties.Settings.Default.DefaultComport)) == Class_SerCom_IntelliBox_IPCard.APPLICATION_MODE)
                 {
                     SerCom.Send_Flashloder_Mode_Request(Properties.Settings.Default.DefaultComport);
                 }
-                else if (read == 103)
+                else if (read == Class_SerCom_IntelliBox_IPCard.BOOTLOADER_MODE)
                     break;
                 else if (read == 0x00)
                 {
@@ -916,17 +916,17 @@ namespace MimeNex
             while (true)
             {
                 Byte temp = SerCom.Send_Login_Request(Properties.Settings.Default.DefaultComport);
-                if (temp == 100)
+                if (temp == Class_SerCom_IntelliBox_IPCard.OK)
                 {
                     break;
                 }
-                if (temp == 101)
+                if (temp == Class_SerCom_IntelliBox_IPCard.NOT_OK)
                 {
                     // wrong password
                     textBox_Programmer_Messages.Text = Language.Translate_Text("FlashloaderIntelliBox", "Wrong password! Enter correct password before atempting flashload again.");
                     SerCom.Frm_Password.ShowDialog();
                 }
-                if (temp == 102)
+                if (temp == Class_SerCom_IntelliBox_IPCard.LOGIN_BLOCK)
                 {
                     //Blocked by timeout
                     MessageBox.Show(Language.Translate_Text("FlashloaderIntelliBox", "System blocked due of to many bad logon attempts!" + "\r\n" + Language.Translate_Text("FlashloaderIntelliBox", "Wait minimum 30 seconds before atempting flashload again.")));
