@@ -81,9 +81,9 @@ namespace MimeNex
                     textBox_Programmer_Scource_Created_Time.Text = DataScrambler.ScramblerData.TimeOfAssembly.ToString("dd-MM-yyyy HH:mm:ss");
                     textBox_Programmer_SoftwareVersion.Text = DataScrambler.ScramblerData.SoftwareVersion;
                 }
-                catch (Exception hej)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(hej.Message);
+                    MessageBox.Show(ex.Message);
                     return;
                 }
             }
@@ -212,9 +212,9 @@ namespace MimeNex
                 textBox_Programmer_Scource_Created_Time.Text = DataScrambler.ScramblerData.TimeOfAssembly.ToString("dd-MM-yyyy HH:mm:ss");
                 textBox_Programmer_SoftwareVersion.Text = DataScrambler.ScramblerData.SoftwareVersion;
             }
-            catch (Exception hej)
+            catch (Exception ex)
             {
-                MessageBox.Show(hej.Message);
+                MessageBox.Show(ex.Message);
                 return false;
             }
             return true;
@@ -573,9 +573,9 @@ namespace MimeNex
                     textBox_Programmer_Scource_Created_Time.Text = DataScrambler.ScramblerData.TimeOfAssembly.ToString("dd-MM-yyyy HH:mm:ss");
                     textBox_Programmer_SoftwareVersion.Text = DataScrambler.ScramblerData.SoftwareVersion;
                 }
-                catch (Exception hej)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(hej.Message);
+                    MessageBox.Show(ex.Message);
                     return;
                 }
             }
