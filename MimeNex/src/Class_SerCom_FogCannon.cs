@@ -94,8 +94,7 @@ namespace MimeNex
             Len = Message.Length;
             if (ByteData != null) if (ByteData.Length > 0) Len = (short)(Len + ByteData.Length);
             Checksum = 0;
-            var loopTo = Message.Length - 1;
-            for (i = 0; i <= loopTo; i++)
+            for (i = 0; i < Message.Length; i++)
             {
                 // The payload starts at offset 3, after SOH and the two length bytes. TxBytes
                 // holds 512 bytes, so Len + 8 must stay within that.
@@ -105,8 +104,7 @@ namespace MimeNex
 
             if (ByteData != null) if (ByteData.Length > 0)
                 {
-                    var loopTo1 = ByteData.Length - 1;
-                    for (i = 0; i <= loopTo1; i++)
+                    for (i = 0; i < ByteData.Length; i++)
                     {
                         TxBytes[i + 3 + Message.Length] = ByteData[i];
                         Checksum = Checksum + ByteData[i];
@@ -331,8 +329,7 @@ namespace MimeNex
             ChecksumRead = ReceiveBuffer[Antal_Chr_Received + 3];
             ChecksumCalculated = ChecksumCalculated + ChecksumRead;
             ChecksumRead = 0;
-            var loopTo = Antal_Chr_Received - 1;
-            for (i = 0; i <= loopTo; i++)
+            for (i = 0; i < Antal_Chr_Received; i++)
             {
                 ChecksumRead = ChecksumRead + ReceiveBuffer[i];
             }
@@ -348,8 +345,7 @@ namespace MimeNex
             }
 
             // Only the payload is copied. The checksum and EOT are not placed in ReturnBytes.
-            var loopTo1 = Antal_Chr_Received - 1;
-            for (i = 0; i <= loopTo1; i++)
+            for (i = 0; i < Antal_Chr_Received; i++)
             {
                 ReturnBytes[i] = ReceiveBuffer[i];
             }
@@ -400,8 +396,7 @@ namespace MimeNex
                     // That slot is the newest entry of the ring buffer. If every slot is erased,
                     // index 0 is used.
                     ÆldsteTidstempel = 0;
-                    var loopTo = 299;
-                    for (z = 0; z <= loopTo; z++)
+                    for (z = 0; z <= 299; z++)
                     {
                         if (Log_Data[z].Tidspunkt >= ÆldsteTidstempel)
                         {
@@ -414,10 +409,9 @@ namespace MimeNex
                     }
 
                     FullLogString = Language.Translate_Text("FogCannonEventLog", "Pos") + "\t" + Language.Translate_Text("FogCannonEventLog", "Time") + "\t\t" + Language.Translate_Text("FogCannonEventLog", "EventRealTime") + "\t\t" + Language.Translate_Text("FogCannonEventLog", "Type") + "\t" + Language.Translate_Text("FogCannonEventLog", "EventText") + "\r\n\r\n";
-                    var loopTo1 = ÆldsteEventNr;
                     // The walk goes from the newest slot down to 0 and then from 299 down to just
                     // above the newest slot, which visits the ring from newest to oldest.
-                    for (z = loopTo1; z >= 0; z += -1)
+                    for (z = ÆldsteEventNr; z >= 0; z--)
                     {
                         // Slots holding 0 or 0xFFFFFFFF are listed by position only, with no time
                         // or text.
@@ -467,11 +461,10 @@ namespace MimeNex
                         }
                     }
 
-                    var loopTo2 = ÆldsteEventNr;
                     // This second half of the ring covers the entries older than slot 0. The
                     // restart flags carry over from the first loop, so a broken timeline stays
                     // broken.
-                    for (z = 299; z > loopTo2; z += -1)
+                    for (z = 299; z > ÆldsteEventNr; z--)
                     {
                         if (Log_Data[z].Tidspunkt != uint.MaxValue && Log_Data[z].Tidspunkt != 0)
                         {
@@ -1111,8 +1104,7 @@ namespace MimeNex
             {
                 try
                 {
-                    var loopTo = 3;
-                    for (i = 0; i <= loopTo; i++)
+                    for (i = 0; i <= 3; i++)
                     {
                         // Each record is a 2-byte little-endian switch word followed by a 4-byte
                         // little-endian machine-time stamp.
@@ -2549,16 +2541,14 @@ namespace MimeNex
             int j;
             var DataBytes = new byte[257];
             DataBytes[0] = (byte)Page_Nr;
-            var loopTo = 255;
-            for (j = 0; j <= loopTo; j++)
+            for (j = 0; j <= 255; j++)
             {
                 DataBytes[j + 1] = F_Data[Page_Nr, j];
             }
 
-            var loopTo1 = 3;
             // A page counts as written only on an "ok" reply. It is resent up to four times in
             // total before giving up.
-            for (value_0 = 0; value_0 <= loopTo1; value_0++) // Try Four times. This seems to make it more robust
+            for (value_0 = 0; value_0 <= 3; value_0++) // Try Four times. This seems to make it more robust
             {
                 if (Send_Message("dopgmblok", DataBytes, Portname, false, 500)) // Used to be 200
                 {
@@ -2632,8 +2622,7 @@ namespace MimeNex
             }
 
             Debug_Info = "";
-            var loopTo = 3;
-            for (i = 0; i <= loopTo; i++)
+            for (i = 0; i <= 3; i++)
             {
                 Debug_Info = Debug_Info + i + " - " + ReturnBytes[i] + "\r\n";
             }
@@ -2829,8 +2818,7 @@ namespace MimeNex
             var RxTx_Data = new byte[41];
             int i;
             string String_Out;
-            var loopTo = 2;
-            for (i = 0; i <= loopTo; i++)
+            for (i = 0; i <= 2; i++)
             {
                 RxTx_Data[0] = (byte)I2C_Command_Dunk.GET_FLUID_LOG_INFO_REQUEST;
                 if (I2C_Dunk_Msg_Relay(Portname, ref RxTx_Data, 50, (byte)I2C_Command_Dunk.GET_FLUID_LOG_INFO_REPLY))
@@ -2863,11 +2851,9 @@ namespace MimeNex
             int i;
             string String_Out;
             String_Out = "";
-            var loopTo = 10;
-            for (j = 0; j <= loopTo; j++)
+            for (j = 0; j <= 10; j++)
             {
-                var loopTo1 = 2;
-                for (i = 0; i <= loopTo1; i++)
+                for (i = 0; i <= 2; i++)
                 {
                     RxTx_Data[0] = (byte)I2C_Command_Dunk.GET_USAGE_LOG_REQUEST;
                     RxTx_Data[1] = j;
@@ -2919,11 +2905,9 @@ namespace MimeNex
             string String_Out;
             String_Out = "";
             String_Out = String_Out + "Pos:" + "\t" + "FC_Index:" + "\t" + "Fluid Used:" + "\r\n";
-            var loopTo = 3;
-            for (j = 0; j <= loopTo; j++)
+            for (j = 0; j <= 3; j++)
             {
-                var loopTo1 = 2;
-                for (i = 0; i <= loopTo1; i++)
+                for (i = 0; i <= 2; i++)
                 {
                     RxTx_Data[0] = (byte)I2C_Command_Dunk.GET_FLUID_USAGE_PATTERN_REQUEST;
                     RxTx_Data[1] = j;
