@@ -1117,7 +1117,7 @@ namespace MimeNex
                         // Bit 0 maps to switch 2 and so on up to bit 8 for switch 10. The text
                         // lists the switches in that order, separated by " - ", with the first
                         // position shown as "???".
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 1U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 1U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_2 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " - ";
@@ -1128,7 +1128,7 @@ namespace MimeNex
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " - ";
                         }
 
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 2U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 2U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_3 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " - ";
@@ -1139,7 +1139,7 @@ namespace MimeNex
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " - ";
                         }
 
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 4U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 4U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_4 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " - ";
@@ -1150,7 +1150,7 @@ namespace MimeNex
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " - ";
                         }
 
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 8U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 8U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_5 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " - ";
@@ -1161,7 +1161,7 @@ namespace MimeNex
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " - ";
                         }
 
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 16U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 16U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_6 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " - ";
@@ -1172,7 +1172,7 @@ namespace MimeNex
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " - ";
                         }
 
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 32U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 32U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_7 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " - ";
@@ -1183,7 +1183,7 @@ namespace MimeNex
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " - ";
                         }
 
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 64U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 64U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_8 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " - ";
@@ -1194,7 +1194,7 @@ namespace MimeNex
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " - ";
                         }
 
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 128U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 128U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_9 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " - ";
@@ -1205,7 +1205,7 @@ namespace MimeNex
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " - ";
                         }
 
-                        if ((ushort)(Dip_Log[i].Dips.Dip_Setting & 256U) > 0)
+                        if ((Dip_Log[i].Dips.Dip_Setting & 256U) > 0)
                         {
                             Dip_Log[i].Dips.Dip_10 = true;
                             Dip_Log[i].Dips.DipString = Dip_Log[i].Dips.DipString + " " + Language.Translate_Text("ReportFogCannonDirect", "ON");
@@ -1248,7 +1248,7 @@ namespace MimeNex
                     // means switches 2, 4 and 10 are on.
                     DipNu.Dip_Setting = (ushort)(ReturnBytes[0] + ReturnBytes[1] * 256);
                     DipNu.DipString = "??? ";
-                    if ((byte)(ReturnBytes[0] & 1) > 0)
+                    if ((ReturnBytes[0] & 1) > 0)
                     {
                         DipNu.Dip_2 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " ";
@@ -1259,7 +1259,7 @@ namespace MimeNex
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " ";
                     }
 
-                    if ((byte)(ReturnBytes[0] & 2) > 0)
+                    if ((ReturnBytes[0] & 2) > 0)
                     {
                         DipNu.Dip_3 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " ";
@@ -1270,7 +1270,7 @@ namespace MimeNex
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " ";
                     }
 
-                    if ((byte)(ReturnBytes[0] & 4) > 0)
+                    if ((ReturnBytes[0] & 4) > 0)
                     {
                         DipNu.Dip_4 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " ";
@@ -1281,7 +1281,7 @@ namespace MimeNex
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " ";
                     }
 
-                    if ((byte)(ReturnBytes[0] & 8) > 0)
+                    if ((ReturnBytes[0] & 8) > 0)
                     {
                         DipNu.Dip_5 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " ";
@@ -1292,7 +1292,7 @@ namespace MimeNex
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " ";
                     }
 
-                    if ((byte)(ReturnBytes[0] & 16) > 0)
+                    if ((ReturnBytes[0] & 16) > 0)
                     {
                         DipNu.Dip_6 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " ";
@@ -1303,7 +1303,7 @@ namespace MimeNex
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " ";
                     }
 
-                    if ((byte)(ReturnBytes[0] & 32) > 0)
+                    if ((ReturnBytes[0] & 32) > 0)
                     {
                         DipNu.Dip_7 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " ";
@@ -1314,7 +1314,7 @@ namespace MimeNex
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " ";
                     }
 
-                    if ((byte)(ReturnBytes[0] & 64) > 0)
+                    if ((ReturnBytes[0] & 64) > 0)
                     {
                         DipNu.Dip_8 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " ";
@@ -1325,7 +1325,7 @@ namespace MimeNex
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " ";
                     }
 
-                    if ((byte)(ReturnBytes[0] & 128) > 0)
+                    if ((ReturnBytes[0] & 128) > 0)
                     {
                         DipNu.Dip_9 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + " ";
@@ -1336,7 +1336,7 @@ namespace MimeNex
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "OFF") + " ";
                     }
 
-                    if ((byte)(ReturnBytes[1] & 1) > 0)
+                    if ((ReturnBytes[1] & 1) > 0)
                     {
                         DipNu.Dip_10 = true;
                         DipNu.DipString = DipNu.DipString + " - " + Language.Translate_Text("ReportFogCannonDirect", "ON") + "  ";
@@ -1383,7 +1383,7 @@ namespace MimeNex
 
                 try
                 {
-                    if ((byte)(ReturnBytes[0] & 1) > 0)
+                    if ((ReturnBytes[0] & 1) > 0)
                     {
                         Status_Data.FireDelayActive = true;
                     }
@@ -1392,7 +1392,7 @@ namespace MimeNex
                         Status_Data.FireDelayActive = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 2) > 0)
+                    if ((ReturnBytes[0] & 2) > 0)
                     {
                         Status_Data.PumpActive = true;
                     }
@@ -1401,7 +1401,7 @@ namespace MimeNex
                         Status_Data.PumpActive = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 4) > 0)
+                    if ((ReturnBytes[0] & 4) > 0)
                     {
                         Status_Data.Ready = true;
                     }
@@ -1410,7 +1410,7 @@ namespace MimeNex
                         Status_Data.Ready = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 8) > 0)
+                    if ((ReturnBytes[0] & 8) > 0)
                     {
                         Status_Data.BoardTempLo = true;
                     }
@@ -1419,7 +1419,7 @@ namespace MimeNex
                         Status_Data.BoardTempLo = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 16) > 0)
+                    if ((ReturnBytes[0] & 16) > 0)
                     {
                         Status_Data.BoardTempHigh = true;
                     }
@@ -1428,7 +1428,7 @@ namespace MimeNex
                         Status_Data.BoardTempHigh = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 32) > 0)
+                    if ((ReturnBytes[0] & 32) > 0)
                     {
                         Status_Data.TermosensorTempHigh = true;
                     }
@@ -1437,7 +1437,7 @@ namespace MimeNex
                         Status_Data.TermosensorTempHigh = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 64) > 0)
+                    if ((ReturnBytes[0] & 64) > 0)
                     {
                         Status_Data.TermosensorTempLo = true;
                     }
@@ -1446,7 +1446,7 @@ namespace MimeNex
                         Status_Data.TermosensorTempLo = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 128) > 0)
+                    if ((ReturnBytes[0] & 128) > 0)
                     {
                         Status_Data.PumpeTimeout = true;
                     }
@@ -1455,7 +1455,7 @@ namespace MimeNex
                         Status_Data.PumpeTimeout = false;
                     }
 
-                    if ((byte)(ReturnBytes[1] & 1) > 0)
+                    if ((ReturnBytes[1] & 1) > 0)
                     {
                         Status_Data.SystemStop = true;
                     }
@@ -1464,7 +1464,7 @@ namespace MimeNex
                         Status_Data.SystemStop = false;
                     }
 
-                    if ((byte)(ReturnBytes[1] & 2) > 0)
+                    if ((ReturnBytes[1] & 2) > 0)
                     {
                         Status_Data.BatteryVoltageLow = true;
                     }
@@ -1473,7 +1473,7 @@ namespace MimeNex
                         Status_Data.BatteryVoltageLow = false;
                     }
 
-                    if ((byte)(ReturnBytes[1] & 4) > 0)
+                    if ((ReturnBytes[1] & 4) > 0)
                     {
                         Status_Data.BatteryLoadtestFail = true;
                     }
@@ -1482,7 +1482,7 @@ namespace MimeNex
                         Status_Data.BatteryLoadtestFail = false;
                     }
 
-                    if ((byte)(ReturnBytes[1] & 8) > 0)
+                    if ((ReturnBytes[1] & 8) > 0)
                     {
                         Status_Data.BatteryLoadtestCircuitFail = true;
                     }
@@ -1491,7 +1491,7 @@ namespace MimeNex
                         Status_Data.BatteryLoadtestCircuitFail = false;
                     }
 
-                    if ((byte)(ReturnBytes[1] & 16) > 0)
+                    if ((ReturnBytes[1] & 16) > 0)
                     {
                         Status_Data.BatteryChargeTimeOverun = true;
                     }
@@ -1500,7 +1500,7 @@ namespace MimeNex
                         Status_Data.BatteryChargeTimeOverun = false;
                     }
 
-                    if ((byte)(ReturnBytes[1] & 32) > 0)
+                    if ((ReturnBytes[1] & 32) > 0)
                     {
                         Status_Data.FireAlarmActive = true;
                     }
@@ -1509,7 +1509,7 @@ namespace MimeNex
                         Status_Data.FireAlarmActive = false;
                     }
 
-                    if ((byte)(ReturnBytes[1] & 64) > 0)
+                    if ((ReturnBytes[1] & 64) > 0)
                     {
                         Status_Data.LowFluidAlarm = true;
                     }
@@ -1518,7 +1518,7 @@ namespace MimeNex
                         Status_Data.LowFluidAlarm = false;
                     }
 
-                    if ((byte)(ReturnBytes[1] & 128) > 0)
+                    if ((ReturnBytes[1] & 128) > 0)
                     {
                         Status_Data.AcPrescent = true;
                     }
@@ -1527,7 +1527,7 @@ namespace MimeNex
                         Status_Data.AcPrescent = false;
                     }
 
-                    if ((byte)(ReturnBytes[2] & 1) > 0)
+                    if ((ReturnBytes[2] & 1) > 0)
                     {
                         Status_Data.BlockingTimer1Active = true;
                     }
@@ -1536,7 +1536,7 @@ namespace MimeNex
                         Status_Data.BlockingTimer1Active = false;
                     }
 
-                    if ((byte)(ReturnBytes[2] & 2) > 0)
+                    if ((ReturnBytes[2] & 2) > 0)
                     {
                         Status_Data.BlockingTimer2Active = true;
                     }
@@ -1545,7 +1545,7 @@ namespace MimeNex
                         Status_Data.BlockingTimer2Active = false;
                     }
 
-                    if ((byte)(ReturnBytes[2] & 4) > 0)
+                    if ((ReturnBytes[2] & 4) > 0)
                     {
                         Status_Data.FluidContainerPrescent = true;
                     }
@@ -1554,7 +1554,7 @@ namespace MimeNex
                         Status_Data.FluidContainerPrescent = false;
                     }
 
-                    if ((byte)(ReturnBytes[2] & 8) > 0)
+                    if ((ReturnBytes[2] & 8) > 0)
                     {
                         Status_Data.ChargingBattery = true;
                     }
@@ -1563,7 +1563,7 @@ namespace MimeNex
                         Status_Data.ChargingBattery = false;
                     }
 
-                    if ((byte)(ReturnBytes[2] & 16) > 0)
+                    if ((ReturnBytes[2] & 16) > 0)
                     {
                         Status_Data.BatteryDetected = true;
                     }
@@ -1572,7 +1572,7 @@ namespace MimeNex
                         Status_Data.BatteryDetected = false;
                     }
 
-                    if ((byte)(ReturnBytes[2] & 32) > 0)
+                    if ((ReturnBytes[2] & 32) > 0)
                     {
                         Status_Data.X12V_Overload_Shutdown = true;
                     }
@@ -1581,7 +1581,7 @@ namespace MimeNex
                         Status_Data.X12V_Overload_Shutdown = false;
                     }
 
-                    if ((byte)(ReturnBytes[2] & 64) > 0)
+                    if ((ReturnBytes[2] & 64) > 0)
                     {
                         Status_Data.x12V_Shutdown = true;
                     }
@@ -1590,7 +1590,7 @@ namespace MimeNex
                         Status_Data.x12V_Shutdown = false;
                     }
 
-                    if ((byte)(ReturnBytes[2] & 128) > 0)
+                    if ((ReturnBytes[2] & 128) > 0)
                     {
                         Status_Data.Input_Disable = true;
                     }
@@ -1599,7 +1599,7 @@ namespace MimeNex
                         Status_Data.Input_Disable = false;
                     }
 
-                    if ((byte)(ReturnBytes[3] & 1) > 0)
+                    if ((ReturnBytes[3] & 1) > 0)
                     {
                         Status_Data.Input_HeatDisable = true;
                     }
@@ -1608,7 +1608,7 @@ namespace MimeNex
                         Status_Data.Input_HeatDisable = false;
                     }
 
-                    if ((byte)(ReturnBytes[3] & 2) > 0)
+                    if ((ReturnBytes[3] & 2) > 0)
                     {
                         Status_Data.HeatOn = true;
                     }
@@ -1617,7 +1617,7 @@ namespace MimeNex
                         Status_Data.HeatOn = false;
                     }
 
-                    if ((byte)(ReturnBytes[3] & 4) > 0)
+                    if ((ReturnBytes[3] & 4) > 0)
                     {
                         Status_Data.Ready_Opstart = true;
                     }
@@ -1626,7 +1626,7 @@ namespace MimeNex
                         Status_Data.Ready_Opstart = false;
                     }
 
-                    if ((byte)(ReturnBytes[3] & 8) > 0)
+                    if ((ReturnBytes[3] & 8) > 0)
                     {
                         Status_Data.Ventilator_Active = true;
                     }
@@ -1635,7 +1635,7 @@ namespace MimeNex
                         Status_Data.Ventilator_Active = false;
                     }
 
-                    if ((byte)(ReturnBytes[3] & 16) > 0)
+                    if ((ReturnBytes[3] & 16) > 0)
                     {
                         Status_Data.Rly_Smoke = true;
                     }
@@ -1644,7 +1644,7 @@ namespace MimeNex
                         Status_Data.Rly_Smoke = false;
                     }
 
-                    if ((byte)(ReturnBytes[3] & 32) > 0)
+                    if ((ReturnBytes[3] & 32) > 0)
                     {
                         Status_Data.Rly_Fault = true;
                     }
@@ -1653,7 +1653,7 @@ namespace MimeNex
                         Status_Data.Rly_Fault = false;
                     }
 
-                    if ((byte)(ReturnBytes[3] & 64) > 0)
+                    if ((ReturnBytes[3] & 64) > 0)
                     {
                         Status_Data.Rly_Fluid = true;
                     }
@@ -1662,7 +1662,7 @@ namespace MimeNex
                         Status_Data.Rly_Fluid = false;
                     }
 
-                    if ((byte)(ReturnBytes[3] & 128) > 0)
+                    if ((ReturnBytes[3] & 128) > 0)
                     {
                         Status_Data.Rly_Aux = true;
                     }
@@ -1671,7 +1671,7 @@ namespace MimeNex
                         Status_Data.Rly_Aux = false;
                     }
 
-                    if ((byte)(ReturnBytes[4] & 1) > 0)
+                    if ((ReturnBytes[4] & 1) > 0)
                     {
                         Status_Data.LowFluid_Switch = true;
                     }
@@ -1680,7 +1680,7 @@ namespace MimeNex
                         Status_Data.LowFluid_Switch = false;
                     }
 
-                    if ((byte)(ReturnBytes[4] & 2) > 0)
+                    if ((ReturnBytes[4] & 2) > 0)
                     {
                         Status_Data.FluidInHeatExchanger = true;
                     }
@@ -1689,7 +1689,7 @@ namespace MimeNex
                         Status_Data.FluidInHeatExchanger = false;
                     }
 
-                    if ((byte)(ReturnBytes[4] & 4) > 0)
+                    if ((ReturnBytes[4] & 4) > 0)
                     {
                         Status_Data.Initial_Temperature_Drop_Detected = true;
                     }
@@ -1698,7 +1698,7 @@ namespace MimeNex
                         Status_Data.Initial_Temperature_Drop_Detected = false;
                     }
 
-                    if ((byte)(ReturnBytes[4] & 8) > 0)
+                    if ((ReturnBytes[4] & 8) > 0)
                     {
                         Status_Data.BatteryTestRunning = true;
                     }
@@ -1707,7 +1707,7 @@ namespace MimeNex
                         Status_Data.BatteryTestRunning = false;
                     }
 
-                    if ((byte)(ReturnBytes[4] & 16) > 0)
+                    if ((ReturnBytes[4] & 16) > 0)
                     {
                         Status_Data.BatteryLoadedByTestCircuit = true;
                     }
@@ -1716,7 +1716,7 @@ namespace MimeNex
                         Status_Data.BatteryLoadedByTestCircuit = false;
                     }
 
-                    if ((byte)(ReturnBytes[4] & 32) > 0)
+                    if ((ReturnBytes[4] & 32) > 0)
                     {
                         Status_Data.ExternalTamper = true;
                     }
@@ -1725,7 +1725,7 @@ namespace MimeNex
                         Status_Data.ExternalTamper = false;
                     }
 
-                    if ((byte)(ReturnBytes[4] & 64) > 0)
+                    if ((ReturnBytes[4] & 64) > 0)
                     {
                         Status_Data.Panik_Udløsning_Aktiv = true;
                     }
@@ -1734,7 +1734,7 @@ namespace MimeNex
                         Status_Data.Panik_Udløsning_Aktiv = false;
                     }
 
-                    if ((byte)(ReturnBytes[4] & 128) > 0)
+                    if ((ReturnBytes[4] & 128) > 0)
                     {
                         Status_Data.Panik_Knap_ikke_sluppet_Alarm = true;
                     }
@@ -1747,7 +1747,7 @@ namespace MimeNex
                     // above 230. Bit 4 of byte 6 is not read.
                     if (SoftwareVersion_int > 230)
                     {
-                        if ((byte)(ReturnBytes[5] & 1) > 0)
+                        if ((ReturnBytes[5] & 1) > 0)
                         {
                             Status_Data.REM_DISABLE = true;
                         }
@@ -1756,7 +1756,7 @@ namespace MimeNex
                             Status_Data.REM_DISABLE = false;
                         }
 
-                        if ((byte)(ReturnBytes[5] & 2) > 0)
+                        if ((ReturnBytes[5] & 2) > 0)
                         {
                             Status_Data.REM_HEAT_DISABLE = true;
                         }
@@ -1765,7 +1765,7 @@ namespace MimeNex
                             Status_Data.REM_HEAT_DISABLE = false;
                         }
 
-                        if ((byte)(ReturnBytes[5] & 4) > 0)
+                        if ((ReturnBytes[5] & 4) > 0)
                         {
                             Status_Data.REM_PRIMARY = true;
                         }
@@ -1774,7 +1774,7 @@ namespace MimeNex
                             Status_Data.REM_PRIMARY = false;
                         }
 
-                        if ((byte)(ReturnBytes[5] & 8) > 0)
+                        if ((ReturnBytes[5] & 8) > 0)
                         {
                             Status_Data.REM_BLOCKED = true;
                         }
@@ -1783,7 +1783,7 @@ namespace MimeNex
                             Status_Data.REM_BLOCKED = false;
                         }
 
-                        if ((byte)(ReturnBytes[5] & 16) > 0)
+                        if ((ReturnBytes[5] & 16) > 0)
                         {
                             Status_Data.REM_FIRE_ALARM = true;
                         }
@@ -1792,7 +1792,7 @@ namespace MimeNex
                             Status_Data.REM_FIRE_ALARM = false;
                         }
 
-                        if ((byte)(ReturnBytes[5] & 32) > 0)
+                        if ((ReturnBytes[5] & 32) > 0)
                         {
                             Status_Data.REM_PANNIC_RELEASE = true;
                         }
@@ -1801,7 +1801,7 @@ namespace MimeNex
                             Status_Data.REM_PANNIC_RELEASE = false;
                         }
 
-                        if ((byte)(ReturnBytes[5] & 64) > 0)
+                        if ((ReturnBytes[5] & 64) > 0)
                         {
                             Status_Data.REM_ZONE_2 = true;
                         }
@@ -1810,7 +1810,7 @@ namespace MimeNex
                             Status_Data.REM_ZONE_2 = false;
                         }
 
-                        if ((byte)(ReturnBytes[5] & 128) > 0)
+                        if ((ReturnBytes[5] & 128) > 0)
                         {
                             Status_Data.REM_ZONE_3 = true;
                         }
@@ -1819,7 +1819,7 @@ namespace MimeNex
                             Status_Data.REM_ZONE_3 = false;
                         }
 
-                        if ((byte)(ReturnBytes[6] & 1) > 0)
+                        if ((ReturnBytes[6] & 1) > 0)
                         {
                             Status_Data.REM_TESTFIRE = true;
                         }
@@ -1828,7 +1828,7 @@ namespace MimeNex
                             Status_Data.REM_TESTFIRE = false;
                         }
 
-                        if ((byte)(ReturnBytes[6] & 2) > 0)
+                        if ((ReturnBytes[6] & 2) > 0)
                         {
                             Status_Data.Remotely_Controlled = true;
                         }
@@ -1837,7 +1837,7 @@ namespace MimeNex
                             Status_Data.Remotely_Controlled = false;
                         }
 
-                        if ((byte)(ReturnBytes[6] & 8) > 0)
+                        if ((ReturnBytes[6] & 8) > 0)
                         {
                             Status_Data.E17_No_Fluid_Container = true;
                         }
@@ -1846,7 +1846,7 @@ namespace MimeNex
                             Status_Data.E17_No_Fluid_Container = false;
                         }
 
-                        if ((byte)(ReturnBytes[6] & 16) > 0)
+                        if ((ReturnBytes[6] & 16) > 0)
                         {
                             Status_Data.E18_Wrong_Fluid_Container = true;
                         }
@@ -1855,7 +1855,7 @@ namespace MimeNex
                             Status_Data.E18_Wrong_Fluid_Container = false;
                         }
 
-                        if ((byte)(ReturnBytes[6] & 32) > 0)
+                        if ((ReturnBytes[6] & 32) > 0)
                         {
                             Status_Data.E19_Fluid_Level_To_Low_To_Run = true;
                         }
@@ -1864,7 +1864,7 @@ namespace MimeNex
                             Status_Data.E19_Fluid_Level_To_Low_To_Run = false;
                         }
 
-                        if ((byte)(ReturnBytes[6] & 64) > 0)
+                        if ((ReturnBytes[6] & 64) > 0)
                         {
                             Status_Data.E22_Fluid_Empty = true;
                         }
@@ -1910,7 +1910,7 @@ namespace MimeNex
                 try
                 {
                     inputs = ReturnBytes[0];
-                    if ((byte)(ReturnBytes[0] & 1) > 0)
+                    if ((ReturnBytes[0] & 1) > 0)
                     {
                         Input_Data.Arm = true;
                     }
@@ -1919,7 +1919,7 @@ namespace MimeNex
                         Input_Data.Arm = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 2) > 0)
+                    if ((ReturnBytes[0] & 2) > 0)
                     {
                         Input_Data.Primary = true;
                     }
@@ -1928,7 +1928,7 @@ namespace MimeNex
                         Input_Data.Primary = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 4) > 0)
+                    if ((ReturnBytes[0] & 4) > 0)
                     {
                         Input_Data.Secondary = true;
                     }
@@ -1937,7 +1937,7 @@ namespace MimeNex
                         Input_Data.Secondary = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 8) > 0)
+                    if ((ReturnBytes[0] & 8) > 0)
                     {
                         Input_Data.Disable = true;
                     }
@@ -1946,7 +1946,7 @@ namespace MimeNex
                         Input_Data.Disable = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 16) > 0)
+                    if ((ReturnBytes[0] & 16) > 0)
                     {
                         Input_Data.HeatDisable = true;
                     }
@@ -1955,7 +1955,7 @@ namespace MimeNex
                         Input_Data.HeatDisable = false;
                     }
 
-                    if ((byte)(ReturnBytes[0] & 32) > 0)
+                    if ((ReturnBytes[0] & 32) > 0)
                     {
                         Input_Data.Fire = true;
                     }
