@@ -2537,7 +2537,7 @@ namespace MimeNex
 		/// </summary>
 		public bool Write_FlashPage(string Portname, byte[,] F_Data, int Page_Nr)
         {
-            int value_0;
+            int Attempt;
             int j;
             var DataBytes = new byte[257];
             DataBytes[0] = (byte)Page_Nr;
@@ -2548,7 +2548,7 @@ namespace MimeNex
 
             // A page counts as written only on an "ok" reply. It is resent up to four times in
             // total before giving up.
-            for (value_0 = 0; value_0 <= 3; value_0++) // Try Four times. This seems to make it more robust
+            for (Attempt = 0; Attempt <= 3; Attempt++) // Try Four times. This seems to make it more robust
             {
                 if (Send_Message("dopgmblok", DataBytes, Portname, false, 500)) // Used to be 200
                 {
