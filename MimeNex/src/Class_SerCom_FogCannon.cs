@@ -360,8 +360,8 @@ namespace MimeNex
 		/// </summary>
 		public bool HentLogdata(string Portname)
         {
-            uint ÆldsteTidstempel;
-            int ÆldsteEventNr = 0;
+            uint NyesteTidstempel;
+            int NyesteEventNr = 0;
             int z;
             bool TidslinjeBrudt = false;
             bool KrydsRestart = false;
@@ -395,15 +395,15 @@ namespace MimeNex
                     // Finds the slot with the largest stamp, skipping erased slots (0xFFFFFFFF).
                     // That slot is the newest entry of the ring buffer. If every slot is erased,
                     // index 0 is used.
-                    ÆldsteTidstempel = 0;
+                    NyesteTidstempel = 0;
                     for (z = 0; z <= 299; z++)
                     {
-                        if (Log_Data[z].Tidspunkt >= ÆldsteTidstempel)
+                        if (Log_Data[z].Tidspunkt >= NyesteTidstempel)
                         {
                             if (Log_Data[z].Tidspunkt != uint.MaxValue)
                             {
-                                ÆldsteTidstempel = Log_Data[z].Tidspunkt;
-                                ÆldsteEventNr = z;
+                                NyesteTidstempel = Log_Data[z].Tidspunkt;
+                                NyesteEventNr = z;
                             }
                         }
                     }
@@ -411,7 +411,7 @@ namespace MimeNex
                     FullLogString = Language.Translate_Text("FogCannonEventLog", "Pos") + "\t" + Language.Translate_Text("FogCannonEventLog", "Time") + "\t\t" + Language.Translate_Text("FogCannonEventLog", "EventRealTime") + "\t\t" + Language.Translate_Text("FogCannonEventLog", "Type") + "\t" + Language.Translate_Text("FogCannonEventLog", "EventText") + "\r\n\r\n";
                     // The walk goes from the newest slot down to 0 and then from 299 down to just
                     // above the newest slot, which visits the ring from newest to oldest.
-                    for (z = ÆldsteEventNr; z >= 0; z--)
+                    for (z = NyesteEventNr; z >= 0; z--)
                     {
                         // Slots holding 0 or 0xFFFFFFFF are listed by position only, with no time
                         // or text.
@@ -464,7 +464,7 @@ namespace MimeNex
                     // This second half of the ring covers the entries older than slot 0. The
                     // restart flags carry over from the first loop, so a broken timeline stays
                     // broken.
-                    for (z = 299; z > ÆldsteEventNr; z--)
+                    for (z = 299; z > NyesteEventNr; z--)
                     {
                         if (Log_Data[z].Tidspunkt != uint.MaxValue && Log_Data[z].Tidspunkt != 0)
                         {
@@ -488,7 +488,7 @@ namespace MimeNex
                             if (Log_Data[z].EventTekst == Language.Translate_Text("FogCannonEventLog", "Device Restart"))
                             {
                                 FullLogString = FullLogString + "\r\n- - - - -  " + Language.Translate_Text("FogCannonEventLog", "Timeline Broken") + " - - - - -\r\n\r\n";
-                                if (z > ÆldsteEventNr && Log_Data[z - 1].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail") || z == 0 && Log_Data[299].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail")) // Restart after complete power off!
+                                if (z > NyesteEventNr && Log_Data[z - 1].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail") || z == 0 && Log_Data[299].EventTekst == Language.Translate_Text("FogCannonEventLog", "Complete Power Fail")) // Restart after complete power off!
                                 {
                                     TidslinjeBrudt = true;
                                 }
