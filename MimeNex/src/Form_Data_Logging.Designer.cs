@@ -87,7 +87,7 @@ namespace MimeNex
             this.button_File_Select.TabIndex = 1;
             this.button_File_Select.Text = "Select";
             this.button_File_Select.UseVisualStyleBackColor = true;
-            this.button_File_Select.Click += new System.EventHandler(this.button1_Click);
+            this.button_File_Select.Click += new System.EventHandler(this.button_File_Select_Click);
             // 
             // textBox_FileName
             // 

@@ -166,7 +166,7 @@ namespace MimeNex
         /// Picks the data file and saves the choice at once. The chosen path is used on the next
         /// start.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void button_File_Select_Click(object sender, EventArgs e)
         {
             saveFileDialog1.Filter = "csv files(*.csv)|*.csv";
             saveFileDialog1.ShowDialog();
