@@ -100,18 +100,18 @@ namespace MimeNex
         /// </summary>
         public bool Send_Message_COM(byte[] Payload, ushort Payload_length, string Portname, bool SuppressErrorMessage, int MaxWait)
         {
-            byte num2;
-            bool flag = false;
+            byte Crc_High;
+            bool Port_Was_Open = false;
             // The buffer has 4 more bytes than the frame needs. Only the first Payload_length + 6
             // bytes are written to the port.
             byte[] transmitBytes = new byte[Payload_length + 10];
             transmitBytes[0] = 1;
             // Splits the length into bytes, low byte first. For 300: high = 300 / 256 = 1, low =
             // 300 - 256 = 44.
-            byte num5 = (byte)(Payload_length / 0x100);
-            byte num6 = (byte)(Payload_length - (num5 * 0x100));
-            transmitBytes[1] = num6;
-            transmitBytes[2] = num5;
+            byte Payload_Length_High = (byte)(Payload_length / 0x100);
+            byte Payload_Length_Low = (byte)(Payload_length - (Payload_Length_High * 0x100));
+            transmitBytes[1] = Payload_Length_Low;
+            transmitBytes[2] = Payload_Length_High;
             for (int i = 0; i < Payload_length; i++)
             {
                 transmitBytes[i + 3] = Payload[i];
@@ -119,20 +119,20 @@ namespace MimeNex
             // The CRC covers the two length bytes and the payload, starting after SOH. It does not
             // cover SOH or EOT. The receiver checks the same span, so both sides must change
             // together.
-            ushort num3 = this.CRC16.crc16(transmitBytes, 1, Payload_length + 2);
+            ushort Crc = this.CRC16.crc16(transmitBytes, 1, Payload_length + 2);
             // The CRC goes on the wire low byte first, like the length.
-            num2 = (byte)(num3 / 0x100);
-            byte num8 = (byte)(num3 - (num2 * 0x100));
-            transmitBytes[Payload_length + 3] = num8;
-            transmitBytes[Payload_length + 4] = num2;
+            Crc_High = (byte)(Crc / 0x100);
+            byte Crc_Low = (byte)(Crc - (Crc_High * 0x100));
+            transmitBytes[Payload_length + 3] = Crc_Low;
+            transmitBytes[Payload_length + 4] = Crc_High;
             transmitBytes[Payload_length + 5] = 4;
             try
             {
-                // flag records that the port was already open before this call. A port opened here
+                // Port_Was_Open records that the port was already open before this call. A port opened here
                 // is closed again after the exchange; a port the caller opened is left open.
                 if (this.AktivComport.IsOpen)
                 {
-                    flag = true;
+                    Port_Was_Open = true;
                     // Every exchange runs at 0x70800 (460800) baud. An open port at any other rate
                     // is closed, set to that rate and reopened before sending.
                     if (this.AktivComport.BaudRate != 0x70800)
@@ -158,13 +158,13 @@ namespace MimeNex
                 // result here leads to returning false.
                 if (this.Receive_Message_COM(MaxWait))
                 {
-                    if (!flag)
+                    if (!Port_Was_Open)
                     {
                         this.AktivComport.Close();
                     }
                     return false;
                 }
-                if (!flag)
+                if (!Port_Was_Open)
                 {
                     this.AktivComport.Close();
                 }
@@ -175,7 +175,7 @@ namespace MimeNex
                 {
                     MessageBox.Show(Language.Translate_Text("SercomIntelliBox", "The selected Comport is not available or in use by another application.") + " \r\n" + Language.Translate_Text("SercomFogCannon", "Please use menue <Connection> to select another ComPort."));
                 }
-                if (!flag)
+                if (!Port_Was_Open)
                 {
                     this.AktivComport.Close();
                 }
@@ -245,20 +245,20 @@ namespace MimeNex
             // The two bytes after SOH are the little-endian payload length.
             var Number_of_chracters_recived2 = this.AktivComport.Read(receiveBuffer, 1, 2);
             // Cast to short: a length field of 0x8000 or more becomes negative and is rejected by
-            // the num4 < 1 test below.
-            short num4 = (short)(receiveBuffer[1] + (receiveBuffer[2] * 0x100));
+            // the Payload_Length < 1 test below.
+            short Payload_Length = (short)(receiveBuffer[1] + (receiveBuffer[2] * 0x100));
             // Rejects an empty payload, a short length read, or a frame that would not fit the
             // 2048-byte buffer (payload plus 6 must be at most 2048, so payload at most 2042).
-            if ((num4 < 1) || (Number_of_chracters_recived2 < 2) || (receiveBuffer.Length < (num4 + 6)))
+            if ((Payload_Length < 1) || (Number_of_chracters_recived2 < 2) || (receiveBuffer.Length < (Payload_Length + 6)))
             {
                 return true;
             }
-            // Waits for the rest of the frame: payload, two CRC bytes and EOT, that is num4 + 3
+            // Waits for the rest of the frame: payload, two CRC bytes and EOT, that is Payload_Length + 3
             // bytes. If the wait runs out, the read below still runs and the short-read check
             // rejects the frame.
             for (i = 0; i < MaxWait; i += 10)
             {
-                if (this.AktivComport.BytesToRead >= (num4 + 3))
+                if (this.AktivComport.BytesToRead >= (Payload_Length + 3))
                 {
                     break;
                 }
@@ -266,8 +266,8 @@ namespace MimeNex
             }
             try
             {
-                int num3 = this.AktivComport.Read(receiveBuffer, 3, num4 + 3);
-                if (num3 < (num4 + 3))
+                int Bytes_Read = this.AktivComport.Read(receiveBuffer, 3, Payload_Length + 3);
+                if (Bytes_Read < (Payload_Length + 3))
                 {
                     return true;
                 }
@@ -278,15 +278,15 @@ namespace MimeNex
             }
             // The received CRC is little-endian right after the payload. It is compared with a CRC
             // over the same span the sender used: length bytes and payload.
-            int num5 = receiveBuffer[num4 + 3] + (receiveBuffer[(num4 + 1) + 3] * 0x100);
-            ushort num = this.CRC16.crc16(receiveBuffer, 1, num4 + 2);
-            if (num5 != num || receiveBuffer[num4 + 5] != 4)
+            int Received_Crc = receiveBuffer[Payload_Length + 3] + (receiveBuffer[(Payload_Length + 1) + 3] * 0x100);
+            ushort Calculated_Crc = this.CRC16.crc16(receiveBuffer, 1, Payload_Length + 2);
+            if (Received_Crc != Calculated_Crc || receiveBuffer[Payload_Length + 5] != 4)
             {
                 return true;
             }
             // Only the payload is copied into ReturnBytes. ReturnBytes[0] is therefore the reply
             // telegram type that every caller checks.
-            for (i = 0; i < num4; i++)
+            for (i = 0; i < Payload_Length; i++)
             {
                 this.ReturnBytes[i] = receiveBuffer[i + 3];
             }
@@ -401,24 +401,24 @@ namespace MimeNex
         public bool Log_On(string ComPort)
         {
             this.FatalComError = false;
-            for (int num = 0; (!this.FatalComError & (num < 5)); num++)
+            for (int Attempt = 0; (!this.FatalComError & (Attempt < 5)); Attempt++)
             {
-                byte num2;
+                byte Login_Status;
                 // Which login telegram is sent depends only on the saved Selected_Device setting:
                 // the control-unit version for "IntelliBox", the network-card version otherwise.
                 if (Properties.Settings.Default.Selected_Device == "IntelliBox")
                 {
-                    num2 = this.Send_Login_Request(ComPort);
+                    Login_Status = this.Send_Login_Request(ComPort);
                 }
                 else
                 {
-                    num2 = this.Send_Login_Request_IP_Card(ComPort);
+                    Login_Status = this.Send_Login_Request_IP_Card(ComPort);
                 }
-                if (num2 == 100)
+                if (Login_Status == 100)
                 {
                     return true;
                 }
-                if (num2 == 0x65)
+                if (Login_Status == 0x65)
                 {
                     // A wrong password opens the password dialog and then retries with what was
                     // entered. Escape in the dialog ends the logon at once.
@@ -428,12 +428,12 @@ namespace MimeNex
                         return false;
                     }
                 }
-                if (num2 == 0x66)
+                if (Login_Status == 0x66)
                 {
                     MessageBox.Show(Language.Translate_Text("SercomIntelliBox", "System blocked due of to many bad logon attempts!") + "\r\n" + Language.Translate_Text("SercomIntelliBox", "Wait minimum 30 seconds before atempting to Log On again."));
                     return false;
                 }
-                if (num2 == 0x6a)
+                if (Login_Status == 0x6a)
                 {
                     MessageBox.Show(Language.Translate_Text("SercomIntelliBox", "Connection to target is already occupied by another session!") + "\r\n" + Language.Translate_Text("SercomIntelliBox", "Someone else is already using IntelliSuite to debug this unit."));
                     return false;
@@ -448,15 +448,15 @@ namespace MimeNex
         /// </summary>
         public string Send_Bootloader_Info_Request(string comport)
         {
-            string str;
+            string Bootloader_Info;
             this.TransmitBytes[0] = 11;
             if ((this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 12)))
             {
-                str = Encoding.ASCII.GetString(this.ReturnBytes, 2, (int)this.ReturnBytes[1]);
-                return str;
+                Bootloader_Info = Encoding.ASCII.GetString(this.ReturnBytes, 2, (int)this.ReturnBytes[1]);
+                return Bootloader_Info;
             }
-            str = "";
-            return str;
+            Bootloader_Info = "";
+            return Bootloader_Info;
         }
 
         /// <summary>
@@ -944,12 +944,12 @@ namespace MimeNex
             {
                 this.IntelliBox_Data.SerialNumber = BitConverter.ToUInt32(this.ReturnBytes, 2);
                 this.IntelliBox_Data.Unit_ID_String = Encoding.ASCII.GetString(this.ReturnBytes, 6, this.ReturnBytes[1]);
-                int num = this.ReturnBytes[6 + this.ReturnBytes[1] + 1];
+                int Location_Length = this.ReturnBytes[6 + this.ReturnBytes[1] + 1];
                 int index = 6 + this.ReturnBytes[1] + 2;
                 // With a location length of 0 the previous Unit_Location_string stays unchanged.
-                if (num > 0)
+                if (Location_Length > 0)
                 {
-                    this.IntelliBox_Data.Unit_Location_string = Encoding.ASCII.GetString(this.ReturnBytes, index, num);
+                    this.IntelliBox_Data.Unit_Location_string = Encoding.ASCII.GetString(this.ReturnBytes, index, Location_Length);
                 }
                 return true;
             }
@@ -1018,7 +1018,7 @@ namespace MimeNex
         /// </summary>
         public bool Send_Machine_Info_Request(byte unit_number, string comport)
         {
-            string[] strArray;
+            string[] Version_Parts;
             bool FoundValue = false;
 
             this.TransmitBytes[0] = 0x1b;
@@ -1055,14 +1055,14 @@ namespace MimeNex
                 this.VersionStreng = this.VersionStreng.TrimStart(new char[] { ' ' });
                 // Keeps only the digits after the colon. "Protect X#2.70#" becomes "Protect
                 // XSoftware Version: 2.70", then " 2.70", then "270". If there is no '#' in the
-                // text there is no colon, strArray[1] does not exist and an exception is thrown.
-                strArray = this.VersionStreng.Split(new char[] { ':' });
+                // text there is no colon, Version_Parts[1] does not exist and an exception is thrown.
+                Version_Parts = this.VersionStreng.Split(new char[] { ':' });
                 int j = 0;
-                while (j < strArray[1].Length)
+                while (j < Version_Parts[1].Length)
                 {
-                    if (!char.IsDigit(strArray[1], j))
+                    if (!char.IsDigit(Version_Parts[1], j))
                     {
-                        strArray[1] = strArray[1].Remove(j, 1);
+                        Version_Parts[1] = Version_Parts[1].Remove(j, 1);
                         // j is stepped back after a removal so the character that moved into
                         // position j is checked as well.
                         j--;
@@ -1070,7 +1070,7 @@ namespace MimeNex
                     j++;
                 }
                 // Convert.ToInt16 throws if no digits are left or the number is above 32767.
-                this.SoftwareVersion_int = Convert.ToInt16(strArray[1]);
+                this.SoftwareVersion_int = Convert.ToInt16(Version_Parts[1]);
                 // A device whose text lacks "Protect" is reported as unknown, and only the version
                 // number is shown.
                 if (!this.VersionStreng.Contains("Protect"))
@@ -1837,8 +1837,8 @@ namespace MimeNex
                     bytes[j] = this.ReturnBytes[(i * 0x16) + j + 3];
                 }
                 this.Remote_Desktop_Data.Display_Buffer[i] = Encoding.ASCII.GetString(bytes);
-                string[] strArray = this.Remote_Desktop_Data.Display_Buffer[i].Split(new char[1]);
-                this.Remote_Desktop_Data.Display_Buffer[i] = strArray[0];
+                string[] Line_Parts = this.Remote_Desktop_Data.Display_Buffer[i].Split(new char[1]);
+                this.Remote_Desktop_Data.Display_Buffer[i] = Line_Parts[0];
             }
             return true;
         }
@@ -1980,24 +1980,24 @@ namespace MimeNex
                 return false;
             }
 
-            byte num2;
+            byte Crc_High;
 
             byte[] transmitBytes = new byte[Payload_length + 10];
             transmitBytes[0] = SOH;
-            byte num5 = (byte)(Payload_length / 0x100);
-            byte num6 = (byte)(Payload_length - (num5 * 0x100));
-            transmitBytes[1] = num6;
-            transmitBytes[2] = num5;
+            byte Payload_Length_High = (byte)(Payload_length / 0x100);
+            byte Payload_Length_Low = (byte)(Payload_length - (Payload_Length_High * 0x100));
+            transmitBytes[1] = Payload_Length_Low;
+            transmitBytes[2] = Payload_Length_High;
             int i;
             for (i = 0; i < Payload_length; i++)
             {
                 transmitBytes[i + 3] = Payload[i];
             }
-            ushort num3 = this.CRC16.crc16(transmitBytes, 1, Payload_length + 2);
-            num2 = (byte)(num3 / 0x100);
-            byte num8 = (byte)(num3 - (num2 * 0x100));
-            transmitBytes[Payload_length + 3] = num8;
-            transmitBytes[Payload_length + 4] = num2;
+            ushort Crc = this.CRC16.crc16(transmitBytes, 1, Payload_length + 2);
+            Crc_High = (byte)(Crc / 0x100);
+            byte Crc_Low = (byte)(Crc - (Crc_High * 0x100));
+            transmitBytes[Payload_length + 3] = Crc_Low;
+            transmitBytes[Payload_length + 4] = Crc_High;
             transmitBytes[Payload_length + 5] = EOT;
 
             try
@@ -2033,8 +2033,8 @@ namespace MimeNex
         /// </summary>
         public bool Receive_Message_LAN(int MaxWait)
         {
-            ushort num;
-            short num2;
+            ushort Calculated_Crc;
+            short Payload_Length;
             int i;
             byte[] bytes = new byte[2048];
             Array.Clear(ReturnBytes, 0, ReturnBytes.Length);
@@ -2081,15 +2081,15 @@ namespace MimeNex
             {
                 return false;
             }
-            int num3 = this.Client_Data.Stream.Read(bytes, 1, 2);
-            if (num3 < 2)
+            int Length_Bytes_Read = this.Client_Data.Stream.Read(bytes, 1, 2);
+            if (Length_Bytes_Read < 2)
             {
                 return false;
             }
-            num2 = (short)(bytes[1] + (bytes[2] * 0x100));
+            Payload_Length = (short)(bytes[1] + (bytes[2] * 0x100));
             // The same length limits as the serial path: at least 1 byte, and at most 2042 bytes
             // so the frame fits in 2048.
-            if ((num2 < 1) || (bytes.Length < (num2 + 6)))
+            if ((Payload_Length < 1) || (bytes.Length < (Payload_Length + 6)))
             {
                 return false;
             }
@@ -2108,25 +2108,25 @@ namespace MimeNex
             // Read may return fewer bytes than asked for on TCP, so this pause gives the rest of
             // the frame time to arrive: about 1 ms per 10 bytes plus 10 ms. A 100-byte payload
             // waits (103 / 10) + 10 = 20 ms.
-            System.Threading.Thread.Sleep((num2 + 3) / 10 + 10);
-            int num6 = this.Client_Data.Stream.Read(bytes, 3, num2 + 3);
-            if (num6 < (num2 + 3))
+            System.Threading.Thread.Sleep((Payload_Length + 3) / 10 + 10);
+            int Bytes_Read = this.Client_Data.Stream.Read(bytes, 3, Payload_Length + 3);
+            if (Bytes_Read < (Payload_Length + 3))
             {
                 return false;
             }
-            int num4 = bytes[num2 + 3] + (bytes[(num2 + 1) + 3] * 0x100);
-            num = this.CRC16.crc16(bytes, 1, num2 + 2);
-            if (num4 != num)
+            int Received_Crc = bytes[Payload_Length + 3] + (bytes[(Payload_Length + 1) + 3] * 0x100);
+            Calculated_Crc = this.CRC16.crc16(bytes, 1, Payload_Length + 2);
+            if (Received_Crc != Calculated_Crc)
             {
                 return false;
             }
             // The CRC check comes before the EOT check. Both must pass before any payload is
             // copied to ReturnBytes.
-            if (bytes[num2 + 5] != 4)
+            if (bytes[Payload_Length + 5] != 4)
             {
                 return false;
             }
-            for (i = 0; i < num2; i++)
+            for (i = 0; i < Payload_Length; i++)
             {
                 this.ReturnBytes[i] = bytes[i + 3];
             }
@@ -2187,9 +2187,9 @@ namespace MimeNex
             {
                 this.IntelliBox_Data.SerialNumber = BitConverter.ToUInt32(this.ReturnBytes, 2);
                 this.IntelliBox_Data.Unit_ID_String = Encoding.ASCII.GetString(this.ReturnBytes, 6, this.ReturnBytes[1]);
-                int num = this.ReturnBytes[6 + this.ReturnBytes[1] + 1];
+                int Location_Length = this.ReturnBytes[6 + this.ReturnBytes[1] + 1];
                 int index = 6 + this.ReturnBytes[1] + 2;
-                this.IntelliBox_Data.Unit_Location_string = Encoding.ASCII.GetString(this.ReturnBytes, index, num);
+                this.IntelliBox_Data.Unit_Location_string = Encoding.ASCII.GetString(this.ReturnBytes, index, Location_Length);
                 return true;
             }
             return false;
@@ -2257,7 +2257,7 @@ namespace MimeNex
         /// </summary>
         public bool Send_Machine_Info_Request_IP_Card(string comport)
         {
-            string[] strArray;
+            string[] Version_Parts;
             bool FoundValue = false;
 
             this.TransmitBytes[0] = 0x70;
@@ -2286,16 +2286,16 @@ namespace MimeNex
                     }
                 }
                 this.VersionStreng = this.VersionStreng.TrimStart(new char[] { ' ' });
-                strArray = this.VersionStreng.Split(new char[] { ':' });
-                for (int j = 0; j < strArray[1].Length; j++)
+                Version_Parts = this.VersionStreng.Split(new char[] { ':' });
+                for (int j = 0; j < Version_Parts[1].Length; j++)
                 {
-                    if (!char.IsDigit(strArray[1], j))
+                    if (!char.IsDigit(Version_Parts[1], j))
                     {
-                        strArray[1] = strArray[1].Remove(j, 1);
+                        Version_Parts[1] = Version_Parts[1].Remove(j, 1);
                         j--;
                     }
                 }
-                this.SoftwareVersion_int = Convert.ToInt16(strArray[1]);
+                this.SoftwareVersion_int = Convert.ToInt16(Version_Parts[1]);
                 if (!this.VersionStreng.Contains("Protect"))
                 {
                     this.VersionStreng = "Unknown Device - Software Version: " + this.SoftwareVersion_int.ToString();
