@@ -34,8 +34,8 @@ namespace MimeNex
         public byte[] TransmitBytes = new byte[0x800];
         public INTELLIBOX_DATA IntelliBox_Data;
         public bool Connected_To_IntelliBox = true;
-        public _SLAVE_STATUS[] slavestatus = new _SLAVE_STATUS[0x10];
-        public _STATISKE_ENHEDS_DATA[] statiske_enheds_data = new _STATISKE_ENHEDS_DATA[0x20];
+        public _SLAVE_STATUS[] slavestatus = new _SLAVE_STATUS[MAX_NUMBER_OF_SLAVE_FOG_GENERATORS];
+        public _STATISKE_ENHEDS_DATA[] statiske_enheds_data = new _STATISKE_ENHEDS_DATA[MAX_NUMBER_OF_UNITS_ATTACHED_TOTAL];
         public bool[] Announce_ON = new bool[0x20];
         public _SYSTEM_STATUS_DATA system_status_data;
         public byte Number_Of_Devices_Connected;
@@ -105,7 +105,7 @@ namespace MimeNex
             // The buffer has 4 more bytes than the frame needs. Only the first Payload_length + 6
             // bytes are written to the port.
             byte[] transmitBytes = new byte[Payload_length + 10];
-            transmitBytes[0] = 1;
+            transmitBytes[0] = SOH;
             // Splits the length into bytes, low byte first. For 300: high = 300 / 256 = 1, low =
             // 300 - 256 = 44.
             byte Payload_Length_High = (byte)(Payload_length / 0x100);
@@ -125,7 +125,7 @@ namespace MimeNex
             byte Crc_Low = (byte)(Crc - (Crc_High * 0x100));
             transmitBytes[Payload_length + 3] = Crc_Low;
             transmitBytes[Payload_length + 4] = Crc_High;
-            transmitBytes[Payload_length + 5] = 4;
+            transmitBytes[Payload_length + 5] = EOT;
             try
             {
                 // Port_Was_Open records that the port was already open before this call. A port opened here
@@ -225,7 +225,7 @@ namespace MimeNex
                     {
                         this.AktivComport.Read(receiveBuffer, 0, 1);
                     }
-                    if (receiveBuffer[0] == 1)
+                    if (receiveBuffer[0] == SOH)
                     {
                         break;
                     }
@@ -280,7 +280,7 @@ namespace MimeNex
             // over the same span the sender used: length bytes and payload.
             int Received_Crc = receiveBuffer[Payload_Length + 3] + (receiveBuffer[(Payload_Length + 1) + 3] * 0x100);
             ushort Calculated_Crc = this.CRC16.crc16(receiveBuffer, 1, Payload_Length + 2);
-            if (Received_Crc != Calculated_Crc || receiveBuffer[Payload_Length + 5] != 4)
+            if (Received_Crc != Calculated_Crc || receiveBuffer[Payload_Length + 5] != EOT)
             {
                 return true;
             }
@@ -414,11 +414,11 @@ namespace MimeNex
                 {
                     Login_Status = this.Send_Login_Request_IP_Card(ComPort);
                 }
-                if (Login_Status == 100)
+                if (Login_Status == OK)
                 {
                     return true;
                 }
-                if (Login_Status == 0x65)
+                if (Login_Status == NOT_OK)
                 {
                     // A wrong password opens the password dialog and then retries with what was
                     // entered. Escape in the dialog ends the logon at once.
@@ -428,12 +428,12 @@ namespace MimeNex
                         return false;
                     }
                 }
-                if (Login_Status == 0x66)
+                if (Login_Status == LOGIN_BLOCK)
                 {
                     MessageBox.Show(Language.Translate_Text("SercomIntelliBox", "System blocked due of to many bad logon attempts!") + "\r\n" + Language.Translate_Text("SercomIntelliBox", "Wait minimum 30 seconds before atempting to Log On again."));
                     return false;
                 }
-                if (Login_Status == 0x6a)
+                if (Login_Status == CONNECTION_OCCUPIED)
                 {
                     MessageBox.Show(Language.Translate_Text("SercomIntelliBox", "Connection to target is already occupied by another session!") + "\r\n" + Language.Translate_Text("SercomIntelliBox", "Someone else is already using IntelliSuite to debug this unit."));
                     return false;
@@ -858,7 +858,7 @@ namespace MimeNex
             if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0xbb8) && (this.ReturnBytes[0] == 20))
             {
                 this.Number_Of_Devices_Connected = this.ReturnBytes[index++];
-                for (int i = 0; i < 0x10; i++)
+                for (int i = 0; i < MAX_NUMBER_OF_SLAVE_FOG_GENERATORS; i++)
                 {
                     this.slavestatus[i].system_status_bytes = new byte[8];
                     this.slavestatus[i].system_status_bytes_old = new byte[8];
@@ -2122,7 +2122,7 @@ namespace MimeNex
             }
             // The CRC check comes before the EOT check. Both must pass before any payload is
             // copied to ReturnBytes.
-            if (bytes[Payload_Length + 5] != 4)
+            if (bytes[Payload_Length + 5] != EOT)
             {
                 return false;
             }
