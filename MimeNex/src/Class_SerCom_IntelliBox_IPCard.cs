@@ -452,7 +452,7 @@ namespace MimeNex
             this.TransmitBytes[0] = 11;
             if ((this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 12)))
             {
-                Bootloader_Info = Encoding.ASCII.GetString(this.ReturnBytes, 2, (int)this.ReturnBytes[1]);
+                Bootloader_Info = Encoding.ASCII.GetString(this.ReturnBytes, 2, this.ReturnBytes[1]);
                 return Bootloader_Info;
             }
             Bootloader_Info = "";
