@@ -128,8 +128,8 @@ namespace MimeNex
             transmitBytes[Payload_length + 5] = EOT;
             try
             {
-                // Port_Was_Open records that the port was already open before this call. A port opened here
-                // is closed again after the exchange; a port the caller opened is left open.
+                // Port_Was_Open records that the port was already open before this call. A port
+                // opened here is closed again after the exchange; a port the caller opened is left open.
                 if (this.AktivComport.IsOpen)
                 {
                     Port_Was_Open = true;
@@ -253,9 +253,9 @@ namespace MimeNex
             {
                 return true;
             }
-            // Waits for the rest of the frame: payload, two CRC bytes and EOT, that is Payload_Length + 3
-            // bytes. If the wait runs out, the read below still runs and the short-read check
-            // rejects the frame.
+            // Waits for the rest of the frame: payload, two CRC bytes and EOT, that is
+            // Payload_Length + 3 bytes. If the wait runs out, the read below still runs and the
+            // short-read check rejects the frame.
             for (i = 0; i < MaxWait; i += 10)
             {
                 if (this.AktivComport.BytesToRead >= (Payload_Length + 3))
