@@ -2379,13 +2379,13 @@ namespace MimeNex
         {
             var DataBytes = new byte[2];
             DataBytes[0] = 1; // Length
-            DataBytes[1] = 117; // Type
+            DataBytes[1] = (byte)_MULTICARD_TELEGRAM_TYPES.MULTICARD_PC_PING_REQUEST; // Type
             if (!Send_Message("RelMsg", DataBytes, Portname, false, 500))
             {
                 return false;
             }
 
-            if (ReturnBytes[0] == 118)
+            if (ReturnBytes[0] == (byte)_MULTICARD_TELEGRAM_TYPES.MULTICARD_PC_PING_REPLY)
             {
                 return true; // Modtaget PONG på venstre bus
             }
@@ -2401,13 +2401,13 @@ namespace MimeNex
 		public string DebugExtensionCard(string Portname)
         {
             var DataBytes = new byte[1];
-            DataBytes[0] = 119; // Debug Request
+            DataBytes[0] = (byte)_MULTICARD_TELEGRAM_TYPES.MULTICARD_PC_DEBUG_REQUEST; // Debug Request
             if (!Send_Message_To_IP_Card(DataBytes, 1, Portname, 2000, false))
             {
                 return "No reply";
             }
 
-            if (ReturnBytes[0] == 120) // Debug Reply
+            if (ReturnBytes[0] == (byte)_MULTICARD_TELEGRAM_TYPES.MULTICARD_PC_DEBUG_REPLY) // Debug Reply
             {
                 return ReturnBytes[1] + "." + ReturnBytes[2] + "." + ReturnBytes[3] + "." + ReturnBytes[4] + "\r\n" + ReturnBytes[5] + "\r\n" + ReturnBytes[6] + "\r\n" + ReturnBytes[7] + "\r\n" + ReturnBytes[8] + "\r\n" + ReturnBytes[9] + "\r\n" + ReturnBytes[10] + "\r\n" + ReturnBytes[11];
             }
