@@ -362,8 +362,8 @@ namespace MimeNex
         /// </summary>
         public byte Send_PING(string comport)
         {
-            this.TransmitBytes[0] = 0;
-            if (!(this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 1)))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_PING_REQUEST;
+            if (!(this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_PING_REPLY)))
             {
                 return 0;
             }
@@ -381,12 +381,12 @@ namespace MimeNex
             {
                 SetupDataHandler.Password = Encoding.ASCII.GetBytes("1234000000");
             }
-            this.TransmitBytes[0] = 2;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_LOGIN_REQUEST;
             Array.ConstrainedCopy(SetupDataHandler.Password,0, TransmitBytes, 1, 10);
             // Login is sent with error messages enabled, so a dead link shows a dialog here,
             // unlike most other requests. Returns the status byte from the reply, or 0 when there
             // is no valid reply.
-            if (!(this.Send_Message(this.TransmitBytes, 11, comport, false, 500) && (this.ReturnBytes[0] == 3)))
+            if (!(this.Send_Message(this.TransmitBytes, 11, comport, false, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_LOGIN_REPLY)))
             {
                 return 0;
             }
@@ -449,8 +449,8 @@ namespace MimeNex
         public string Send_Bootloader_Info_Request(string comport)
         {
             string Bootloader_Info;
-            this.TransmitBytes[0] = 11;
-            if ((this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 12)))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_BOOTLOADER_INFO_REQUEST;
+            if ((this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_BOOTLOADER_INFO_REPLY)))
             {
                 Bootloader_Info = Encoding.ASCII.GetString(this.ReturnBytes, 2, this.ReturnBytes[1]);
                 return Bootloader_Info;
@@ -465,14 +465,14 @@ namespace MimeNex
         /// </summary>
         public bool Send_Flashloder_Mode_Request(string comport)
         {
-            this.TransmitBytes[0] = 9;
-            return (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 7));
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_INITIATE_FLASHLOAD_MODE;
+            return (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_COMMAND_ACK_REPLY));
         }
 
         public bool Send_Erase_Flash_Request(string comport)
         {
-            this.TransmitBytes[0] = 13;
-            return (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 7));
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_UNIT_CLEAR_MEMORY_REQUEST;
+            return (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_COMMAND_ACK_REPLY));
         }
 
         /// <summary>
@@ -482,7 +482,7 @@ namespace MimeNex
         /// </summary>
         public byte Send_Program_Flash_Page_Request(byte Page_Number, byte[] Page_Bytes, string comport)
         {
-            this.TransmitBytes[0] = 15;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_UNIT_PROGRAM_PAGE_REQUEST;
             this.TransmitBytes[1] = Page_Number;
             for (int i = 0; i < Page_Bytes.Length; i++)
             {
@@ -501,7 +501,7 @@ namespace MimeNex
         /// </summary>
         public byte Send_Erase_And_Program_Flash_Page_Request(byte Page_Number, byte[] Page_Bytes, string comport)
         {
-            this.TransmitBytes[0] = 0x10;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_UNIT_ERASE_PROGRAM_PAGE_REQUEST;
             this.TransmitBytes[1] = Page_Number;
             for (int i = 0; i < Page_Bytes.Length; i++)
             {
@@ -519,7 +519,7 @@ namespace MimeNex
         /// </summary>
         public void Send_Application_Mode_Request(string comport)
         {
-            this.TransmitBytes[0] = 10;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_INITIATE_NORMAL_OPERATION_MODE;
             Send_Message(this.TransmitBytes, 1, comport, true, 500);
         }
 
@@ -529,8 +529,8 @@ namespace MimeNex
         /// </summary>
         public uint Send_Application_Checksum_Request(string comport)
         {
-            this.TransmitBytes[0] = 0x11;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x12))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_UNIT_CHECKSUM_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_UNIT_CHECKSUM_REPLY))
             {
                 return BitConverter.ToUInt32(this.ReturnBytes, 1);
             }
@@ -546,9 +546,9 @@ namespace MimeNex
         {
             this.system_status_data.system_status_bytes = new byte[8];
             this.system_status_data.Remote_Status = new byte[2];
-            this.TransmitBytes[0] = 0x19;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_MACHINE_TOTAL_STATUS_REQUEST;
             this.TransmitBytes[1] = unit_number;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == 0x1a))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_MACHINE_TOTAL_STATUS_REPLY))
             {
                 this.system_status_data.slave_adresse = this.ReturnBytes[1];
                 // In this reply the 8 status bytes start at [3]. In the network-card reply they
@@ -851,11 +851,11 @@ namespace MimeNex
         {
             this.system_status_data.system_status_bytes = new byte[8];
             int index = 0;
-            this.TransmitBytes[0] = 0x13;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_DYNAMIC_SLAVE_INFO_REQUEST;
             index = 1;
             // The request is 2 bytes, but only the first byte is set here; byte 1 is whatever was
             // last left in TransmitBytes.
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0xbb8) && (this.ReturnBytes[0] == 20))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0xbb8) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_DYNAMIC_SLAVE_INFO_REPLY))
             {
                 this.Number_Of_Devices_Connected = this.ReturnBytes[index++];
                 for (int i = 0; i < MAX_NUMBER_OF_SLAVE_FOG_GENERATORS; i++)
@@ -903,12 +903,12 @@ namespace MimeNex
         {
             this.system_status_data.system_status_bytes = new byte[8];
             int index = 0;
-            this.TransmitBytes[0] = 0x15;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_STATIC_SLAVE_INFO_REQUEST;
             for (byte i = 0; i < 4; i = (byte)(i + 1))
             {
                 this.TransmitBytes[1] = i;
                 index = 1;
-                if (!(this.Send_Message(this.TransmitBytes, 2, comport, true, 0xbb8) && (this.ReturnBytes[0] == 0x16)))
+                if (!(this.Send_Message(this.TransmitBytes, 2, comport, true, 0xbb8) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_STATIC_SLAVE_INFO_REPLY)))
                 {
                     return false;
                 }
@@ -939,8 +939,8 @@ namespace MimeNex
         /// </summary>
         public bool Send_Unit_Info_Request(string comport)
         {
-            this.TransmitBytes[0] = 4;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == 5))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_UNIT_INFO_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_UNIT_INFO_REPLY))
             {
                 this.IntelliBox_Data.SerialNumber = BitConverter.ToUInt32(this.ReturnBytes, 2);
                 this.IntelliBox_Data.Unit_ID_String = Encoding.ASCII.GetString(this.ReturnBytes, 6, this.ReturnBytes[1]);
@@ -961,8 +961,8 @@ namespace MimeNex
         /// </summary>
         public bool Send_Unit_Info_Request_MultiCard(string comport)
         {
-            this.TransmitBytes[0] = 4;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == 5))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_UNIT_INFO_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_UNIT_INFO_REPLY))
             {
                 this.IntelliBox_Data.SerialNumber = BitConverter.ToUInt32(this.ReturnBytes, 2);
                 this.IntelliBox_Data.Unit_ID_String = Encoding.ASCII.GetString(this.ReturnBytes, 6, this.ReturnBytes[1]);
@@ -978,8 +978,8 @@ namespace MimeNex
         public bool Send_Rf_Unit_Channel_Data_Request(string comport)
         {
             this.IntelliBox_Data.Empty_Channel_RSSI = new byte[4];
-            this.TransmitBytes[0] = 40;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 41))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_RF_UNIT_SIGNAL_DATA_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_RF_UNIT_SIGNAL_DATA_REPLY))
             {
                 this.IntelliBox_Data.Empty_Channel_RSSI[0] = this.ReturnBytes[3];
                 this.IntelliBox_Data.Empty_Channel_RSSI[1] = this.ReturnBytes[4];
@@ -998,8 +998,8 @@ namespace MimeNex
 
         public bool Send_Rf_Unit_Info_Request(string comport)
         {
-            this.TransmitBytes[0] = 0x2e;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x2f))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_RF_UNIT_INFO_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_RF_UNIT_INFO_REPLY))
             {
                 // Takes everything from offset 3 to the end of the 2048-byte ReturnBytes,
                 // including trailing NUL bytes from the earlier clear. A failure sets the string
@@ -1021,9 +1021,9 @@ namespace MimeNex
             string[] Version_Parts;
             bool FoundValue = false;
 
-            this.TransmitBytes[0] = 0x1b;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_MACHINE_INFO_REQUEST;
             this.TransmitBytes[1] = unit_number;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == 0x1c))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_MACHINE_INFO_REPLY))
             {
                 this.SerieNummer_Elektronik = BitConverter.ToUInt32(this.ReturnBytes, 4);
                 this.VersionStreng = "";
@@ -1543,12 +1543,12 @@ namespace MimeNex
             {
                 return false;
             }
-            this.TransmitBytes[0] = 0x2a;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_SET_ALIAS_TEXT_REQUEST;
             this.TransmitBytes[1] = unit_number;
             this.TransmitBytes[2] = (byte)aliastext.Length;
             byte[] bytes = Encoding.ASCII.GetBytes(aliastext);
             Array.ConstrainedCopy(bytes, 0, this.TransmitBytes, 3, bytes.Length);
-            if (this.Send_Message(this.TransmitBytes, (ushort)(3 + aliastext.Length), comport, true, 0x1388) && (this.ReturnBytes[0] == 0x2b))
+            if (this.Send_Message(this.TransmitBytes, (ushort)(3 + aliastext.Length), comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_SET_ALIAS_TEXT_REPLY))
             {
                 return true;
             }
@@ -1565,11 +1565,11 @@ namespace MimeNex
             {
                 return false;
             }
-            this.TransmitBytes[0] = 0x37;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_SET_IBOX_LOCATION_STRING_REQUEST;
             this.TransmitBytes[1] = (byte)Lokation_ID_Tekst.Length;
             byte[] bytes = Encoding.ASCII.GetBytes(Lokation_ID_Tekst);
             Array.ConstrainedCopy(bytes, 0, TransmitBytes, 2, bytes.Length);
-            if (this.Send_Message(this.TransmitBytes, (ushort)(2 + Lokation_ID_Tekst.Length), comport, true, 0x1388) && (this.ReturnBytes[0] == 0x38))
+            if (this.Send_Message(this.TransmitBytes, (ushort)(2 + Lokation_ID_Tekst.Length), comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_SET_IBOX_LOCATION_STRING_REPLY))
             {
                 return true;
             }
@@ -1578,9 +1578,9 @@ namespace MimeNex
 
         public bool Send_Machine_Announce_Request(byte unit_number, string comport)
         {
-            this.TransmitBytes[0] = 0x1d;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_MACHINE_ANNOUNCE_REQUEST;
             this.TransmitBytes[1] = unit_number;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == 30))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_MACHINE_ANNOUNCE_REPLY))
             {
                 return true;
             }
@@ -1589,9 +1589,9 @@ namespace MimeNex
 
         public bool Send_Machine_Un_Announce_Request(byte unit_number, string comport)
         {
-            this.TransmitBytes[0] = 0x1f;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_MACHINE_UN_ANNOUNCE_REQUEST;
             this.TransmitBytes[1] = unit_number;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == 0x20))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_MACHINE_UN_ANNOUNCE_REPLY))
             {
                 return true;
             }
@@ -1604,9 +1604,9 @@ namespace MimeNex
         /// </summary>
         public bool Send_Machine_Start_Testfire_Request(byte unit_number, string comport)
         {
-            this.TransmitBytes[0] = 0x21;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_MACHINE_TESTFIRE_START_REQUEST;
             this.TransmitBytes[1] = unit_number;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == 50))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_MACHINE_TESTFIRE_START_REPLY))
             {
                 return true;
             }
@@ -1615,9 +1615,9 @@ namespace MimeNex
 
         public bool Send_Machine_Stop_Testfire_Request(byte unit_number, string comport)
         {
-            this.TransmitBytes[0] = 0x33;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_MACHINE_TESTFIRE_STOP_REQUEST;
             this.TransmitBytes[1] = unit_number;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == 0x34))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_MACHINE_TESTFIRE_STOP_REPLY))
             {
                 return true;
             }
@@ -1630,10 +1630,10 @@ namespace MimeNex
         /// </summary>
         public bool Send_Machine_Diplog_Request(byte unit_number, string comport)
         {
-            this.TransmitBytes[0] = 0x26;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_MACHINE_DIP_LOG_REGQUEST;
             this.TransmitBytes[1] = unit_number;
             int index = 3;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == 0x27))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 0x1388) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_MACHINE_DIP_LOG_REPLY))
             {
                 this.Dip_Log[0].Dips.Dip_Setting = BitConverter.ToUInt16(this.ReturnBytes, index);
                 index += 2;
@@ -1759,8 +1759,8 @@ namespace MimeNex
         /// </summary>
         public bool Send_Unit_Status_Request(string comport)
         {
-            this.TransmitBytes[0] = 0x2c;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == 0x2d))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_UNIT_STATUS_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_UNIT_STATUS_REPLY))
             {
                 this.IntelliBox_Data.Inputs.disable = (this.ReturnBytes[1] & 1) == 1;
                 this.IntelliBox_Data.Inputs.primary = (this.ReturnBytes[1] & 2) == 2;
@@ -1808,10 +1808,10 @@ namespace MimeNex
         /// </summary>
         public bool Send_Unit_Remote_Desktop_Exchange_Request(string comport)
         {
-            this.TransmitBytes[0] = 0x35;
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_REMOTE_DESKTOP_EXCHANGE_REQUEST;
             this.TransmitBytes[1] = this.Remote_Desktop_Data.Key_Pressed;
             this.Remote_Desktop_Data.Key_Pressed = 0;
-            if (!(this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == 0x36)))
+            if (!(this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_REMOTE_DESKTOP_EXCHANGE_REPLY)))
             {
                 return false;
             }
@@ -1845,8 +1845,8 @@ namespace MimeNex
 
         public ushort Send_IntelliBox_Debug_Request(string comport)
         {
-            this.TransmitBytes[0] = 0x30;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x31))
+            this.TransmitBytes[0] = (byte)TELEGRAM_TYPES.USB_DEBUG_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TELEGRAM_TYPES.USB_DEBUG_REPLY))
             {
                 return BitConverter.ToUInt16(this.ReturnBytes, 1);
             }
@@ -2139,8 +2139,8 @@ namespace MimeNex
         /// </summary>
         public byte Send_PING_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 100;
-            if (!(this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x65)))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_PING_REQUEST;
+            if (!(this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_PING_REPLY)))
             {
                 return 0;
             }
@@ -2157,9 +2157,9 @@ namespace MimeNex
             {
                 SetupDataHandler.Password = Encoding.ASCII.GetBytes("1234000000");
             }
-            this.TransmitBytes[0] = 0x66;
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_LOGIN_REQUEST;
             Array.ConstrainedCopy(SetupDataHandler.Password, 0, this.TransmitBytes, 1, 10);
-            if (!(this.Send_Message(this.TransmitBytes, 11, comport, false, 500) && (this.ReturnBytes[0] == 0x67)))
+            if (!(this.Send_Message(this.TransmitBytes, 11, comport, false, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_LOGIN_REPLY)))
             {
                 return 0;
             }
@@ -2168,8 +2168,8 @@ namespace MimeNex
 
         public ushort Send_Debug_Request_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 0x80;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x81))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_DEBUG_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_DEBUG_REPLY))
             {
                 return BitConverter.ToUInt16(this.ReturnBytes, 1);
             }
@@ -2182,8 +2182,8 @@ namespace MimeNex
         /// </summary>
         public bool Send_Unit_Info_Request_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 0x68;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == 0x69))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_UNIT_INFO_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_UNIT_INFO_REPLY))
             {
                 this.IntelliBox_Data.SerialNumber = BitConverter.ToUInt32(this.ReturnBytes, 2);
                 this.IntelliBox_Data.Unit_ID_String = Encoding.ASCII.GetString(this.ReturnBytes, 6, this.ReturnBytes[1]);
@@ -2204,8 +2204,8 @@ namespace MimeNex
         {
             this.system_status_data.system_status_bytes = new byte[8];
             this.system_status_data.Remote_Status = new byte[2];
-            this.TransmitBytes[0] = 110;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x6f))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_TOTAL_STATUS_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_TOTAL_STATUS_REPLY))
             {
                 if (this.ReturnBytes[1] == 1)
                 {
@@ -2260,8 +2260,8 @@ namespace MimeNex
             string[] Version_Parts;
             bool FoundValue = false;
 
-            this.TransmitBytes[0] = 0x70;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x71))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_INFO_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_INFO_REPLY))
             {
                 this.SerieNummer_Elektronik = BitConverter.ToUInt32(this.ReturnBytes, 3);
                 this.VersionStreng = "";
@@ -2311,9 +2311,9 @@ namespace MimeNex
         /// </summary>
         public bool Send_Machine_Diplog_Request_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 0x7c;
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_DIP_LOG_REGQUEST;
             int index = 2;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x7d))
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_DIP_LOG_REPLY))
             {
                 this.Dip_Log[0].Dips.Dip_Setting = BitConverter.ToUInt16(this.ReturnBytes, index);
                 index += 2;
@@ -2432,8 +2432,8 @@ namespace MimeNex
 
         public bool Send_Machine_Announce_Request_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 0x72;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x73))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_ANNOUNCE_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_ANNOUNCE_REPLY))
             {
                 return true;
             }
@@ -2442,8 +2442,8 @@ namespace MimeNex
 
         public bool Send_Machine_Un_Announce_Request_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 0x74;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x75))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_UN_ANNOUNCE_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_UN_ANNOUNCE_REPLY))
             {
                 return true;
             }
@@ -2452,8 +2452,8 @@ namespace MimeNex
 
         public bool Send_Machine_TestFire_Start_Request_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 0x76;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x77))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_TESTFIRE_START_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_TESTFIRE_START_REPLY))
             {
                 return true;
             }
@@ -2462,8 +2462,8 @@ namespace MimeNex
 
         public bool Send_Machine_Testfire_Stop_Request_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 120;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x79))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_TESTFIRE_STOP_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_TESTFIRE_STOP_REPLY))
             {
                 return true;
             }
@@ -2475,9 +2475,9 @@ namespace MimeNex
         /// </summary>
         public bool Send_Machine_Relay_Test_Request_IP_Card(string comport, byte relays)
         {
-            this.TransmitBytes[0] = 130;
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_TEST_OUTPUT_RELAY_REQUEST;
             this.TransmitBytes[1] = relays;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == 0x83))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_TEST_OUTPUT_RELAY_REPLY))
             {
                 return true;
             }
@@ -2486,8 +2486,8 @@ namespace MimeNex
 
         public bool Send_Machine_Reset_Request_IP_Card(string comport)
         {
-            this.TransmitBytes[0] = 0x84;
-            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == 0x85))
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_RESET_REQUEST;
+            if (this.Send_Message(this.TransmitBytes, 1, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_RESET_REPLY))
             {
                 return true;
             }
@@ -2499,9 +2499,9 @@ namespace MimeNex
         /// </summary>
         public bool Send_Set_Blocking_Mode_Request_IP_Card(string comport, byte mode)
         {
-            this.TransmitBytes[0] = 0x86;
+            this.TransmitBytes[0] = (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_SET_BLOCKINGMODE_REQUEST;
             this.TransmitBytes[1] = mode;
-            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == 0x87))
+            if (this.Send_Message(this.TransmitBytes, 2, comport, true, 500) && (this.ReturnBytes[0] == (byte)TCP_IS_TELEGRAM_TYPES.TCP_IS_SET_BLOCKINGMODE_REPLY))
             {
                 return true;
             }
