@@ -249,7 +249,7 @@ namespace MimeNex
             int item = 0;
             if (Properties.Settings.Default.Selected_Device == "IntelliBox")
             {
-                for (item = 0; item < 32; item++)
+                for (item = 0; item < Class_SerCom_IntelliBox_IPCard.MAX_NUMBER_OF_UNITS_ATTACHED_TOTAL; item++)
                 {
                     if (SerCom_IntelliBox.statiske_enheds_data[item].serie_nummer == SerCom_IntelliBox.SerieNummer_Elektronik) break;
                 }
@@ -286,7 +286,7 @@ namespace MimeNex
             textBox_ReportText.Text += Language.Translate_Text("ReportFogCannonDirect", "Device:") + " " + SerCom_IntelliBox.VersionStreng + "\r\n";
             if(Properties.Settings.Default.Selected_Device == "IntelliBox")
             {
-                textBox_ReportText.Text += Language.Translate_Text("ReportFogCannonIntelliBox", "Fog Cannon Alias: ") + " " + (item < 32 ? SerCom_IntelliBox.statiske_enheds_data[item].alias_text : "") + "\r\n\r\n";
+                textBox_ReportText.Text += Language.Translate_Text("ReportFogCannonIntelliBox", "Fog Cannon Alias: ") + " " + (item < Class_SerCom_IntelliBox_IPCard.MAX_NUMBER_OF_UNITS_ATTACHED_TOTAL ? SerCom_IntelliBox.statiske_enheds_data[item].alias_text : "") + "\r\n\r\n";
             }
             else
             {
@@ -313,15 +313,15 @@ namespace MimeNex
 
                 // Finds the slave status slot with the same network address as this unit, out of
                 // 16 slots. i ends at 16 when no slot has it.
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < Class_SerCom_IntelliBox_IPCard.MAX_NUMBER_OF_SLAVE_FOG_GENERATORS; i++)
                 {
-                    if (item < 32 && SerCom_IntelliBox.statiske_enheds_data[item].network_adress == SerCom_IntelliBox.slavestatus[i].network_adress)
+                    if (item < Class_SerCom_IntelliBox_IPCard.MAX_NUMBER_OF_UNITS_ATTACHED_TOTAL && SerCom_IntelliBox.statiske_enheds_data[item].network_adress == SerCom_IntelliBox.slavestatus[i].network_adress)
                         break;
                 }
 
                 // A raw RSSI of 0 is treated as "no measurement". Both directions must be nonzero
                 // before any dBm value is shown.
-                if (i < 16 && SerCom_IntelliBox.slavestatus[i].slave_RSSI_at_master_net != 0 && SerCom_IntelliBox.slavestatus[i].master_RSSI_at_slave_net != 0)
+                if (i < Class_SerCom_IntelliBox_IPCard.MAX_NUMBER_OF_SLAVE_FOG_GENERATORS && SerCom_IntelliBox.slavestatus[i].slave_RSSI_at_master_net != 0 && SerCom_IntelliBox.slavestatus[i].master_RSSI_at_slave_net != 0)
                 {
                     // Raw RSSI is in half-dB steps offset by 120. For example, a raw value of 100
                     // becomes 100 * 0.5 - 120 = -70 dBm, and 40 becomes -100 dBm.
