@@ -491,9 +491,9 @@ namespace MimeNex
                 // of 0x08 or 0x00 resends the page with the erase-and-program request. After more
                 // than 10 passes, about 100 ms apart, the whole run is abandoned with the chip
                 // part-written.
-                while (read != 0x07)
+                while (read != (byte)Class_SerCom_IntelliBox_IPCard.TELEGRAM_TYPES.USB_COMMAND_ACK_REPLY)
                 {
-                    if ((read == 0x08) || (read == 0x00))
+                    if ((read == (byte)Class_SerCom_IntelliBox_IPCard.TELEGRAM_TYPES.USB_COMMAND_NACK_REPLY) || (read == 0x00))
                     {
                         // program the page again
                         read = SerCom.Send_Erase_And_Program_Flash_Page_Request((byte)DataScrambler.ScramblerData.pagedata[i].page_number,
@@ -672,7 +672,7 @@ namespace MimeNex
                             DataScrambler.ScramblerData.pagedata[i].page_data_bytes, Properties.Settings.Default.DefaultComport);
                     // Only 0xCA counts as an accepted page. Any other reply just sends the same
                     // page again.
-                    if (read == 0xCA)
+                    if (read == (byte)Class_SerCom_FogCannon._IP_CARD_BOOTLOADER_TELEGRAM_TYPES.IP_CARD_COMMAND_ACK_REPLY)
                     {
                         page_ok = true;
                         break;
@@ -731,7 +731,7 @@ namespace MimeNex
                     Application.DoEvents();
                     read = SerCom_FogCannon.Send_Program_Flash_Page_Request_IP_Card(DataScrambler.ScramblerData.pagedata[i].page_number,
                             DataScrambler.ScramblerData.pagedata[i].page_data_bytes, Properties.Settings.Default.DefaultComport);
-                    if (read == 0xCA)
+                    if (read == (byte)Class_SerCom_FogCannon._IP_CARD_BOOTLOADER_TELEGRAM_TYPES.IP_CARD_COMMAND_ACK_REPLY)
                     {
                         page_ok = true;
                         break;

@@ -526,20 +526,20 @@ namespace MimeNex
                         // IntelliBox request: command 36 with the slave address and page number. A
                         // valid reply starts with 37. A reply with any other code counts as a
                         // failed attempt, like a timeout.
-                        SerCom_IntelliBox.TransmitBytes[0] = 36;
+                        SerCom_IntelliBox.TransmitBytes[0] = (byte)Class_SerCom_IntelliBox_IPCard.TELEGRAM_TYPES.USB_MACHINE_SEND_LOG_REQUEST;
                         SerCom_IntelliBox.TransmitBytes[1] = unit_number;
                         SerCom_IntelliBox.TransmitBytes[2] = page;
                         if (!SerCom_IntelliBox.Send_Message(SerCom_IntelliBox.TransmitBytes, 3, comport, true, response_time)) continue;
-                        if (SerCom_IntelliBox.ReturnBytes[0] != 37) continue;
+                        if (SerCom_IntelliBox.ReturnBytes[0] != (byte)Class_SerCom_IntelliBox_IPCard.TELEGRAM_TYPES.USB_MACHINE_SEND_LOG_REPLY) continue;
                     }
                     else
                     {
                         // IP card request: command 122 with the page number only. A valid reply
                         // starts with 123.
-                        SerCom_IntelliBox.TransmitBytes[0] = 122;
+                        SerCom_IntelliBox.TransmitBytes[0] = (byte)Class_SerCom_IntelliBox_IPCard.TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_SEND_LOG_REQUEST;
                         SerCom_IntelliBox.TransmitBytes[1] = page;
                         if (!SerCom_IntelliBox.Send_Message(SerCom_IntelliBox.TransmitBytes, 2, comport, true, response_time)) continue;
-                        if (SerCom_IntelliBox.ReturnBytes[0] != 123) continue;
+                        if (SerCom_IntelliBox.ReturnBytes[0] != (byte)Class_SerCom_IntelliBox_IPCard.TCP_IS_TELEGRAM_TYPES.TCP_IS_MACHINE_SEND_LOG_REPLY) continue;
                     }
 
                     break;
