@@ -204,10 +204,7 @@ public class Form_IPCard_API_Setup : Form
         SerCom.API_Settings.API_Permissions.Allow_Fog_Stop = !SerCom.API_Settings.API_Permissions.Allow_Fog_Stop;
     }
 
-    /// <summary>
-    /// Bound to checkBox_Get_System_Information in InitializeComponent despite its name.
-    /// </summary>
-    private void checkBox1_Click(object sender, EventArgs e)
+    private void checkBox_Get_System_Information_Click(object sender, EventArgs e)
     {
         SerCom.API_Settings.API_Permissions.Allow_Get_System_Information = !SerCom.API_Settings.API_Permissions.Allow_Get_System_Information;
     }
@@ -589,7 +586,7 @@ public class Form_IPCard_API_Setup : Form
         this.checkBox_Get_System_Information.TabIndex = 3;
         this.checkBox_Get_System_Information.Text = "Get System Info";
         this.checkBox_Get_System_Information.UseVisualStyleBackColor = true;
-        this.checkBox_Get_System_Information.Click += new System.EventHandler(this.checkBox1_Click);
+        this.checkBox_Get_System_Information.Click += new System.EventHandler(this.checkBox_Get_System_Information_Click);
         // 
         // checkBox_Fog_Stop
         // 

@@ -22,8 +22,8 @@ namespace MimeNex
         public byte Slave_Address;
         public int ProgressValue;
             /// <summary>
-            /// This timer is enabled in Form_Report_Load, but its Elapsed handler has an empty
-            /// body. Closing the form releases it.
+            /// This timer is enabled in Form_Report_IntelliBox_Load, but its Elapsed handler has an
+            /// empty body. Closing the form releases it.
             /// </summary>
             private System.Timers.Timer Update_Timer = new System.Timers.Timer(100);
 
@@ -683,7 +683,7 @@ namespace MimeNex
         /// Opens the port before the form is shown. If it cannot be opened, the form closes
         /// immediately, so Shown and the report readout never run.
         /// </summary>
-        private void Form_Report_Load(object sender, EventArgs e)
+        private void Form_Report_IntelliBox_Load(object sender, EventArgs e)
         {
             if (!SerCom_IntelliBox.OpenComPort(Properties.Settings.Default.DefaultComport)) { Close(); return; }
                         Update_Timer.Elapsed += new ElapsedEventHandler(Update_Timer_Elapsed);
@@ -698,9 +698,9 @@ namespace MimeNex
 
 
         /// <summary>
-        /// Releases the port opened in Form_Report_Load.
+        /// Releases the port opened in Form_Report_IntelliBox_Load.
         /// </summary>
-        private void Form_Report_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_Report_IntelliBox_FormClosing(object sender, FormClosingEventArgs e)
         {
             Update_Timer.Dispose();
             SerCom_IntelliBox.CloseComport();
@@ -836,8 +836,8 @@ namespace MimeNex
             this.Name = "Form_Report_IntelliBox";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Report";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Report_FormClosing);
-            this.Load += new System.EventHandler(this.Form_Report_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Report_IntelliBox_FormClosing);
+            this.Load += new System.EventHandler(this.Form_Report_IntelliBox_Load);
             this.Shown += new System.EventHandler(this.Form_Report_IntelliBox_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
